@@ -53,14 +53,12 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component
         {
-            foreach (Component component in components)
-            {
-                if (component is T found)
-                {
-                    return found;
-                }
-            }
-            return null;
+            return (T)GetComponent(typeof(T));
+        }
+
+        public Component GetComponent(Type type)
+        {
+            return components.Find(type.IsInstanceOfType);
         }
 
         public T[] GetComponentsInChildren<T>() where T : Component
