@@ -99,9 +99,29 @@ public class KagitPlayerActions : MonoBehaviour
         }
         else if (CountsPlayersTurn >= 4)
         {
+            FindWinner();
             StartCoroutine("MoveCardstoWinner");
             TurnOfPlayer = 0;
         }
+    }
+
+    /// <summary>
+    /// The highest card that counts (ArrayZeroAffect) takes the trick, seat 0 being the first
+    /// candidate; the trick is counted for the round.
+    /// </summary>
+    public void FindWinner()
+    {
+        int winnervalue = MiddleCardsVALUE[0];
+        winner = 0;
+        for (int i = 0; i < 4; i++)
+        {
+            if (MiddleCardsVALUE[i] > winnervalue && ArrayZeroAffect[i] > 0)
+            {
+                winnervalue = MiddleCardsVALUE[i];
+                winner = i;
+            }
+        }
+        NumberOfTur += 1;
     }
 
     /// <summary>

@@ -613,13 +613,13 @@ public class SingCardControler : MonoBehaviour
     }
      public void SetHeart()
     {
-        SetupNewValuesAfterSelection(39);
+        SetupNewValuesAfterSelection(26);
         ActionsAfterKozSelection();
         OT.KozBelirlemeForMainPlayer(2);
     }
     public void SetSpade()
     {
-        SetupNewValuesAfterSelection(26);
+        SetupNewValuesAfterSelection(39);
         ActionsAfterKozSelection();
          OT.KozBelirlemeForMainPlayer(3);
     }

@@ -103,8 +103,7 @@ public class KagitScoreTable : MonoBehaviour
     {
 		Debug.Log(" BatakScoreTable - ReturnAnaMenucalisiyor");
 
-		// Loads the scene by name, so the menu scene must be named "MainMenu" and included in the
-		// build.
-		Application.LoadLevel("MainMenu");
+		// Loads the menu scene by name, as every other caller does.
+		Application.LoadLevel("Ayarlar");
     }
 }

@@ -1,0 +1,45 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace GameTests
+{
+    /// <summary>The Kagit scene as the start builds it, seeded.</summary>
+    public class KagitTests
+    {
+        [Fact]
+        public void EachTrickGoesToItsWinnerAndThirteenEndTheRound()
+        {
+            Session session = new Session("Kagit", 1, TextWriter.Null);
+            KagitSingCardControler cards = session.Scene.Get<KagitSingCardControler>();
+            KagitPlayerActions actions = session.Scene.Get<KagitPlayerActions>();
+            KagitOyunTakip game = session.Scene.Get<KagitOyunTakip>();
+            int[] won = new int[4];
+            for (int trick = 0; trick < 13; trick++)
+            {
+                int led = cards.MainPlayerValueofCards.First(v => v > 0);
+                session.Scene.Faces.First(f => f.GetComponent<KagitCardsAttributes>().Value == led).SendMessage("OnMouseDown");
+                int[] table = actions.MiddleCardsVALUE.ToArray();
+                won[System.Array.IndexOf(table, table.Max())]++;
+                session.Settle();
+                if (trick < 12)
+                {
+                    Assert.Equal(won, game.SkorOfTur);
+                }
+            }
+            Assert.Contains(won.Skip(1), n => n > 0);
+            Assert.Equal(1, game.NumberOfTur);
+            Assert.Equal(won, game.SkorOfGame);
+            Assert.All(game.SkorOfTur, n => Assert.Equal(0, n));
+        }
+
+        [Fact]
+        public void ReturnAnaMenuOpensTheMenu()
+        {
+            Session session = new Session("Kagit", 1, TextWriter.Null);
+            session.Execute("KagitScoreTable.ReturnAnaMenu");
+            Assert.Equal("Ayarlar", session.Scene.Name);
+        }
+    }
+}
