@@ -301,6 +301,7 @@ public class BatakPlayersAttributes : MonoBehaviour {
                     PA.MiddleCardsINDEX[PICKWHOAMI] = KOZIndexCards[a];        //ORTA
                     HaveBigCard = true;
                     MoveTheCardMiddle(PA.MiddleCardsINDEX, EndPosition, PA.MiddleCardsVALUE,PICKWHOAMI,false);
+                    PA.ArrayZeroAffect[PICKWHOAMI] = 1;
                     a = 13;
                 }
                 a += 1;

@@ -301,6 +301,7 @@ public class PlayersAttributes : MonoBehaviour
                     PA.MiddleCardsINDEX[PICKWHOAMI] = KOZIndexCards[counter];
                     HaveBigCard = true;
                     MoveTheCardMiddle(PA.MiddleCardsINDEX, EndPosition, PA.MiddleCardsVALUE, PICKWHOAMI, false);
+                    PA.ArrayZeroAffect[PICKWHOAMI] = 1;
                     counter = 13;
                 }
             }

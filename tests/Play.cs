@@ -1,0 +1,30 @@
+using System;
+using System.Linq;
+using UnityEngine;
+
+namespace GameTests
+{
+    /// <summary>A person's clicks, as the start makes them, without running the frames after.</summary>
+    static class Play
+    {
+        public static void Click(Session session, int value)
+        {
+            Type card = session.Scene.CardType;
+            session.Scene.Faces.First(f => (int)card.GetField("Value").GetValue(f.GetComponent(card)) == value).SendMessage("OnMouseDown");
+        }
+
+        /// <summary>Clicks the person's cards in hand order until one is taken; returns its value.</summary>
+        public static int FirstTaken(Session session, int[] hand, Func<int> turn)
+        {
+            foreach (int value in hand.Where(v => v > 0).ToArray())
+            {
+                Click(session, value);
+                if (turn() != 0)
+                {
+                    return value;
+                }
+            }
+            return 0;
+        }
+    }
+}
