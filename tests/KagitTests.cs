@@ -32,6 +32,12 @@ namespace GameTests
             Assert.Equal(1, game.NumberOfTur);
             Assert.Equal(won, game.SkorOfGame);
             Assert.All(game.SkorOfTur, n => Assert.Equal(0, n));
+
+            session.Execute("KagitScoreTable.NewStartCardDagitma");
+            Assert.Equal(13, cards.MainPlayerValueofCards.Count(v => v > 0));
+            Assert.Equal(0, actions.TurnOfPlayer);
+            session.Execute("KagitScoreTable.NewGame");
+            Assert.All(game.SkorOfGame, n => Assert.Equal(0, n));
         }
 
         [Fact]

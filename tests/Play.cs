@@ -26,5 +26,15 @@ namespace GameTests
             }
             return 0;
         }
+
+        /// <summary>Plays the person's cards, running the frames after each, until done or 13 are played.</summary>
+        public static void Hand(Session session, int[] hand, Func<int> turn, Func<bool> done)
+        {
+            for (int played = 0; played < 13 && !done(); played++)
+            {
+                Xunit.Assert.NotEqual(0, FirstTaken(session, hand, turn));
+                session.Settle();
+            }
+        }
     }
 }

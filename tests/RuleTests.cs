@@ -1,0 +1,90 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace GameTests
+{
+    /// <summary>The rules the Ihale jobs rest on, through the components of the scene as the start builds it.</summary>
+    public class RuleTests
+    {
+        readonly Session session = new Session("Ihale", 1, TextWriter.Null);
+
+        [Fact]
+        public void FindIndexerTurnsEveryDealtAndTrumpValueBackIntoItsFace()
+        {
+            SingCardControler cards = session.Scene.Get<SingCardControler>();
+            Assert.Equal(1, cards.FindIndexer(1102));
+            Assert.Equal(0, cards.FindIndexer(1121));
+            Assert.Equal(51, cards.FindIndexer(1413));
+            Assert.Equal(39, cards.FindIndexer(2421));
+            Assert.Equal(30, cards.FindIndexer(2305));
+            Assert.Equal(13, cards.FindIndexCalculater(1221, 1200, 0, 1));
+            cards.SetupNewValuesAfterSelection(13);
+            Assert.All(Enumerable.Range(0, 52), i => Assert.Equal(i, cards.FindIndexer(session.Scene.Faces[i].GetComponent<CardsAttributes>().Value)));
+        }
+
+        [Fact]
+        public void SetCardOrderSortsAHandUpward()
+        {
+            int[] hand = { 1405, 0, 2102, 1121, 1302, 0, 1213, 1102, 2421, 1110, 1413, 1203, 1309 };
+            session.Scene.Get<SingCardControler>().SetCardOrder(hand);
+            Assert.Equal(new[] { 0, 0, 1102, 1110, 1121, 1203, 1213, 1302, 1309, 1405, 1413, 2102, 2421 }, hand);
+        }
+
+        [Fact]
+        public void ReturnToIntKeepsWholeBidsAndGivesFourBelowFive()
+        {
+            OyunTakip game = session.Scene.Get<OyunTakip>();
+            Assert.Equal(Enumerable.Range(5, 8), Enumerable.Range(5, 8).Select(bid => game.ReturnToInt(bid)));
+            Assert.Equal(4, game.ReturnToInt(4));
+            Assert.Equal(4, game.ReturnToInt(2));
+        }
+
+        [Fact]
+        public void RoundTotalTargetDropsAFractionAboveFour()
+        {
+            AITargetScore target = session.Scene.Get<AITargetScore>();
+            Assert.Equal(7, target.RoundTotalTarget(7.5));
+            Assert.Equal(12, target.RoundTotalTarget(12.5));
+            Assert.Equal(4, target.RoundTotalTarget(4.5));
+            Assert.Equal(9, target.RoundTotalTarget(9));
+            Assert.Equal(3.5, target.RoundTotalTarget(3.5));
+            Assert.Equal(13.5, target.RoundTotalTarget(13.5));
+        }
+
+        [Fact]
+        public void FindTheKozTakesTheEarlierSuitOnATie()
+        {
+            session.Scene.Get<AIihale>().FindTheKoz(4, 6, 6, 2, 2);
+            Assert.Equal(1, session.Scene.Get<OyunTakip>().KozSave[2]);
+            Assert.True(session.Scene.Get<AITargetScore>().KaroKoz);
+            Assert.False(session.Scene.Get<AITargetScore>().KupaKoz);
+        }
+
+        [Fact]
+        public void TargetKozOptionalScoreSharesTheSpareTrumpsOverShortSuits()
+        {
+            AITargetScore target = session.Scene.Get<AITargetScore>();
+            target.TotalKozCardNum = 5;
+            Assert.Equal(3, target.TargetKozOptionalScore(0, 0));
+            Assert.Equal(2, target.TargetKozOptionalScore(0, 1));
+            Assert.Equal(0, target.TargetKozOptionalScore(0, 0));
+            target.TotalKozCardNum = 1;
+            Assert.Equal(1, target.TargetKozOptionalScore(0, 1));
+            target.TotalKozCardNum = 2;
+            Assert.Equal(1, target.TargetKozOptionalScore(0, 2));
+            Assert.Equal(0, target.TargetKozOptionalScore(0, 3));
+            Assert.Equal(1, target.TotalKozCardNum);
+        }
+
+        [Fact]
+        public void IsCardsMainPlayerKozOnlyWhenEveryCardLeftIsATrump()
+        {
+            SingCardControler cards = session.Scene.Get<SingCardControler>();
+            new[] { 0, 0, 2102, 0, 2110, 0, 0, 0, 0, 0, 0, 0, 2121 }.CopyTo(cards.MainPlayerValueofCards, 0);
+            Assert.True(cards.IsCardsMainPlayerKoz());
+            cards.MainPlayerValueofCards[0] = 1405;
+            Assert.False(cards.IsCardsMainPlayerKoz());
+        }
+    }
+}
