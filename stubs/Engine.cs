@@ -38,11 +38,6 @@ namespace UnityEngine
         /// <summary>Seconds of game time since the program started.</summary>
         public static double GameTime { get; private set; }
 
-        public static string SceneName { get; private set; }
-
-        /// <summary>The running scene's components, in the order they were added.</summary>
-        public static IReadOnlyList<Component> Components { get { return components; } }
-
         /// <summary>True while a coroutine or a tween is still running.</summary>
         public static bool IsWaiting { get { return routines.Count > 0 || tweens.Count > 0; } }
 
@@ -74,7 +69,6 @@ namespace UnityEngine
                 return false;
             }
             Drop();
-            SceneName = name;
             scenes[name]();
             foreach (Component component in components.ToArray())
             {
@@ -196,7 +190,6 @@ namespace UnityEngine
             started.Clear();
             routines.Clear();
             tweens.Clear();
-            SceneName = null;
         }
     }
 }
