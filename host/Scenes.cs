@@ -29,6 +29,12 @@ public static class Scenes
             return Components.Find(c => c.GetType().Name == typeName);
         }
 
+        /// <summary>The card face whose card component has this value, or null.</summary>
+        public GameObject Face(int value)
+        {
+            return Array.Find(Faces, f => (int)CardType.GetField("Value").GetValue(f.GetComponent(CardType)) == value);
+        }
+
         /// <summary>The object of that name; a new one is put at a place of its own.</summary>
         public GameObject Object(string name)
         {

@@ -98,10 +98,7 @@ public class Session
     void Click(int value)
     {
         int[] cards = Field("MainPlayerValueofCards") as int[];
-        FieldInfo cardValue = Scene.CardType == null ? null : Scene.CardType.GetField("Value");
-        GameObject face = cards != null && cards.Contains(value)
-            ? Scene.Faces.FirstOrDefault(f => (int)cardValue.GetValue(f.GetComponent(Scene.CardType)) == value)
-            : null;
+        GameObject face = cards != null && cards.Contains(value) ? Scene.Face(value) : null;
         if (face == null)
         {
             throw new ArgumentException("no card " + value + " in your hand");

@@ -19,7 +19,7 @@ namespace GameTests
             for (int trick = 0; trick < 13; trick++)
             {
                 int led = cards.MainPlayerValueofCards.First(v => v > 0);
-                session.Scene.Faces.First(f => f.GetComponent<KagitCardsAttributes>().Value == led).SendMessage("OnMouseDown");
+                Play.Click(session, led);
                 int[] table = actions.MiddleCardsVALUE.ToArray();
                 won[System.Array.IndexOf(table, table.Max())]++;
                 session.Settle();

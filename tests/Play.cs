@@ -9,8 +9,7 @@ namespace GameTests
     {
         public static void Click(Session session, int value)
         {
-            Type card = session.Scene.CardType;
-            session.Scene.Faces.First(f => (int)card.GetField("Value").GetValue(f.GetComponent(card)) == value).SendMessage("OnMouseDown");
+            session.Scene.Face(value).SendMessage("OnMouseDown");
         }
 
         /// <summary>Clicks the person's cards in hand order until one is taken; returns its value.</summary>
