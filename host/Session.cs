@@ -20,6 +20,7 @@ public class Session
     readonly TextWriter output;
     readonly Dictionary<Text, string> texts = new Dictionary<Text, string>();
     readonly Dictionary<GameObject, bool> shown = new Dictionary<GameObject, bool>();
+    readonly Dictionary<GameObject, Vector3> places = new Dictionary<GameObject, Vector3>();
     string hand = "", table = "";
     Scenes.Scene seen;
 
@@ -133,7 +134,10 @@ public class Session
         Settle();
     }
 
-    /// <summary>Runs frames until nothing waits on a coroutine or a tween, within a bound of frames.</summary>
+    /// <summary>
+    /// Runs frames until nothing waits on a coroutine or a tween, within a bound of frames, then
+    /// prints the named objects whose place changed since the last time.
+    /// </summary>
     public void Settle()
     {
         int idle = 0;
@@ -141,6 +145,15 @@ public class Session
         {
             Frame();
             idle = Engine.IsWaiting && Time.timeScale > 0 ? 0 : idle + 1;
+        }
+        foreach (GameObject named in Scene.Named.Values)
+        {
+            Vector3 before;
+            if (places.TryGetValue(named, out before) && !before.Equals(named.transform.position))
+            {
+                output.WriteLine(Stamp() + named.name + " moved to " + named.transform.position);
+            }
+            places[named] = named.transform.position;
         }
     }
 
@@ -152,6 +165,7 @@ public class Session
             seen = Scene;
             texts.Clear();
             shown.Clear();
+            places.Clear();
             hand = table = "";
             output.WriteLine(Stamp() + "scene " + Scene.Name);
         }
