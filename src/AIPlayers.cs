@@ -108,9 +108,8 @@ public class AIPlayers : MonoBehaviour {
                 // taken from the full hand.
                 if (PossibleNonKozNumber == 0) //OYNADIGIMIZ KARTA GORE ARRAYDA KOZ OLMAYAN KART KALMADIYSA
                 {
-                    // This needs at least one card between 1 and 2000 in the full hand. Without
-                    // one, the loop never ends.
-                    while (OrjPlayerValue[IndexRandom] == 0 || OrjPlayerValue[IndexRandom] > 2000) {
+                    // A koz card is taken only when the full hand holds no card between 1 and 2000.
+                    while (OrjPlayerValue[IndexRandom] == 0 || (OrjPlayerValue[IndexRandom] > 2000 && NonKozNumber > 0)) {
                         IndexRandom = Random.Range(0, 13);
                     }
                     PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[IndexRandom];
@@ -178,9 +177,7 @@ public class AIPlayers : MonoBehaviour {
         PA.ArrayZeroAffect[WHOAMI] = 1;
         PAT.MoveTheCardMiddle(PA.MiddleCardsINDEX, EndPosition, PA.MiddleCardsVALUE, WHOAMI, true);
 
-        // This reads PlayerValue even when the card came from OrjPlayerValue, so it can differ
-        // from MiddleCardsVALUE.
-        PA.ValuOfMiddleCards[WHOAMI] = PlayerValue[IndexRandom];
+        PA.ValuOfMiddleCards[WHOAMI] = PA.MiddleCardsVALUE[WHOAMI];
         PA.StartOfPlayer = WHOAMI;
         // The turn counter goes up before WhoseTurn so the next player sees the updated count.
         PA.CountsPlayersTurn++;
@@ -333,15 +330,17 @@ public class AIPlayers : MonoBehaviour {
         TempStart = BigPlace - 1;
         int Temp2Start = BigPlace - 2;
 
-        int AceVal = 1021;
-        int AceVal2 = 1013;
-        int ValTemp11 = 1011;
-        int QueenTemp = 1012;
+        // A koz card carries 1000 more, and the top card's face index (13 faces a suit) gives the
+        // suit below: 1021 becomes 1121 for clubs, or 2121 when clubs are koz.
+        int KozAdd = ValueCard[BigPlace] > 2000 ? 1000 : 0;
+        int FacePlace = IndexCard[BigPlace];
+        int AceVal = 1021 + KozAdd;
+        int AceVal2 = 1013 + KozAdd;
+        int ValTemp11 = 1011 + KozAdd;
+        int QueenTemp = 1012 + KozAdd;
 
 
-        // BigPlace is a slot index within the suit array, so in practice it is below 13 and the
-        // first branch always applies. That adds 100: 1021 becomes 1121.
-        if (BigPlace < 13) {
+        if (FacePlace < 13) {
 
             AceVal += 100;
             AceVal2 += 100;
@@ -349,8 +348,8 @@ public class AIPlayers : MonoBehaviour {
             QueenTemp += 100;
 
         }
-        else if (BigPlace < 26) {
-            if (BigPlace > 12) {
+        else if (FacePlace < 26) {
+            if (FacePlace > 12) {
                 AceVal += 200;
                 AceVal2 += 200;
                 ValTemp11 += 200;
@@ -358,8 +357,8 @@ public class AIPlayers : MonoBehaviour {
 
             }
         }
-        else if (BigPlace < 39) {
-            if (BigPlace > 25) {
+        else if (FacePlace < 39) {
+            if (FacePlace > 25) {
                 AceVal += 300;
                 AceVal2 += 300;
                 ValTemp11 += 300;
@@ -367,8 +366,8 @@ public class AIPlayers : MonoBehaviour {
 
             }
         }
-        else if (BigPlace < 52) {
-            if (BigPlace > 38) {
+        else if (FacePlace < 52) {
+            if (FacePlace > 38) {
                 AceVal += 400;
                 AceVal2 += 400;
                 ValTemp11 += 400;
@@ -441,8 +440,9 @@ public class AIPlayers : MonoBehaviour {
             }
 
         }
-        else if (EndStates < 12) //-------EN BUYUK ASIL OLMAYANDA SIRA YILLIYOR.
+        else if (EndStates < 12 || EndStates == 21) //-------EN BUYUK ASIL OLMAYANDA SIRA YILLIYOR.
         {
+            // An ace on top (21) is the highest card of its suit, so the walk starts from it too.
             TempStart = BigPlace;
             SendToPosibleCards(ValueCard, IndexCard, IsType, TempStart);
 

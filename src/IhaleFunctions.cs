@@ -28,6 +28,7 @@ public class IhaleFunctions : MonoBehaviour
         if(ValueIhale > IHP.BiggestIhale)
         {
             IHP.BiggestIhale = ValueIhale;
+            IHP.OT.IHALE = IHP.BiggestIhale;
             IHP.CanIhale[0] = true;
             IhalePnl.SetActive(false);
             IHP.PlayTurn++;
@@ -39,6 +40,7 @@ public class IhaleFunctions : MonoBehaviour
     public void Pass()
     {
         IHP.CanIhale[0] = false;
-        IHP.WhoStartIhale();
+        // As the PASS button: the pass is shown and the next seat bids; the highest bidder stays.
+        IHP.MethodForIePlayerPASS();
     }
 }

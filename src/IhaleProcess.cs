@@ -77,7 +77,8 @@ public class IhaleProcess : MonoBehaviour
         if (Pass < 3)
         {
 
-            if (Player != 0)//0 --> Bizim, Ihale Computer Degil
+            // A seat 0 that has passed is moved over like a computer that has passed.
+            if (Player != 0 || !CanIhale[0])//0 --> Bizim, Ihale Computer Degil
             {
                 AskForIhaleComputer(Player);
             }

@@ -346,7 +346,7 @@ public class OyunTakip : MonoBehaviour
     /// <summary>
     /// Rounds a bid to an int. The ranges overlap, so later checks win: 7.0 matches both 6 to 8 and
     /// 7 to 9, and the last match gives 8... for whole numbers each value falls in only one open
-    /// range, e.g. 7.0 matches only 6 to 8 and gives 7. Values outside 3 to 13 return 4.
+    /// range, e.g. 7.0 matches only 6 to 8 and gives 7. Values outside 3 to 14 return 4.
     /// </summary>
     public int ReturnToInt(double Num)
     {
@@ -360,6 +360,7 @@ public class OyunTakip : MonoBehaviour
         if (Num > 9.0 && Num < 11.0) { Temp = 10; }
         if (Num > 10.0 && Num < 12.0) { Temp = 11; }
         if (Num > 11.0 && Num < 13.0) { Temp = 12; }
+        if (Num > 12.0 && Num < 14.0) { Temp = 13; }
         return Temp;
 
     }

@@ -202,8 +202,9 @@ public class PlayersAttributes : MonoBehaviour
                 {
                 int tempa = RSetPlayerXValueofCards[CounterSameCards];
                 int tempb = RSetPlayerXIndexCards[CounterSameCards];
-                // Slots already played have value 0 and index 200, so the value test skips them.
-                if (tempa > 0 && tempb > 0)
+                // Slots already played have value 0 and index 200, so the value test skips them;
+                // index 0 is a real face.
+                if (tempa > 0 && tempb >= 0)
                 {
                     RSetTypeOfCards[CounterTypeArray] = RSetPlayerXValueofCards[CounterSameCards];
                     RSetTypeOfIndex[CounterTypeArray] = RSetPlayerXIndexCards[CounterSameCards];

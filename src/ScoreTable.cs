@@ -147,9 +147,9 @@ public class ScoreTable : MonoBehaviour {
         Panel_A.SetActive(true);
         Panel_B.SetActive(true);
         Panel_C.SetActive(true);
-        Player_A_Name.text = "ALI";
-        Player_B_Name.text = "ARDA";
-        Player_C_Name.text = "EFE";
+        Player_A_Name.text = PlayerPrefs.GetString("Player_1");
+        Player_B_Name.text = PlayerPrefs.GetString("Player_2");
+        Player_C_Name.text = PlayerPrefs.GetString("Player_3");
         ScoreTablePanel.SetActive(false);
         BackGroundScore.transform.DOMove(PassiveBackGroundScorePosition.transform.position, 0.5f);
         VolumeButton.SetActive(true);

@@ -266,17 +266,13 @@ public class SingCardControler : MonoBehaviour
         SetValueCardsAfterSelection();
     }
     /// <summary>
-    /// Every pass of the loop uses the same index, so the card at TestAdd is raised by 1000
-    /// thirteen times. The stored value is the final one.
+    /// Marks the card at TestAdd as dealt with +1000, as PickCard does, and gives it to the slot.
     /// </summary>
     public void TestPickCard(int UserIndex,int[] SetArrayValue,int[] GetValueArray,int TestAdd )
     {
-        for (int i=0;i<13; i++)
-        {
             cardvalue=TestAdd;
             GetValueArray[cardvalue]=GetValueArray[cardvalue]+1000;
             SetArrayValue[UserIndex]=GetValueArray[cardvalue];
-        }
     }
     /// <summary>
     /// First round: six cards to each player, going around the table, fill hand slots 0-5 and use

@@ -101,10 +101,17 @@ namespace GameTests
             Assert.Equal(bidding.Ihale.Max(), game.IHALE);
             Assert.Contains("WinnerKozAnounce_2: " + new[] { "", "ALI", "ARDA", "EFE" }[owner], screen.ToString());
             Assert.All(Hands(session.Scene.Get<SingCardControler>()), v => Assert.Equal(Suit(v) == game.KozSave[owner] + 1, v > 2000));
+
+            // Seed 114: the person passes, ALI bids 5, ARDA 6, EFE passes; the person is not asked again.
+            session = new Session("Ihale", 114, TextWriter.Null);
+            session.Execute("ArtirmaBtnAttributes.PASS");
+            Assert.False(session.Scene.Get<ArtirmaBtnAttributes>().PanelLabel.activeSelf);
+            Assert.Equal(2, session.Scene.Get<OyunTakip>().IhaleOwner);
+            Assert.Equal(6, session.Scene.Get<OyunTakip>().IHALE);
         }
 
         [Fact]
-        public void IhaleFunctionsTakesOnlyAHigherBid()
+        public void IhaleFunctionsTakesOnlyAHigherBidAndItsPassHandsTheTurnOn()
         {
             Session session = new Session("Ihale", 1, TextWriter.Null);
             IhaleFunctions entry = session.Scene.Get<IhaleFunctions>();
@@ -118,7 +125,14 @@ namespace GameTests
             entry.SetVariables(0);
             Assert.Equal(8, bidding.BiggestIhale);
             Assert.Equal(0, bidding.IhaleWinner);
+            Assert.Equal(8, session.Scene.Get<OyunTakip>().IHALE);
             Assert.True(bidding.CanIhale[0]);
+
+            // Seed 29: ARDA bids 8 and EFE passes before the person; ARDA keeps the bid.
+            session = new Session("Ihale", 29, TextWriter.Null);
+            session.Execute("IhaleFunctions.Pass");
+            Assert.Equal(2, session.Scene.Get<OyunTakip>().IhaleOwner);
+            Assert.Equal(8, session.Scene.Get<OyunTakip>().IHALE);
         }
 
         [Fact]
