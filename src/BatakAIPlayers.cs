@@ -153,10 +153,10 @@ public class BatakAIPlayers : MonoBehaviour {
 			else if(!OT.CanKoz)
 			{
 				// Trumps not open and the filtered pool holds only trumps: fall back to non-trump
-				// cards in the full hand. If the full hand also has none, this loop never ends.
+				// cards in the full hand, or to a trump when the full hand holds only trumps.
 				if(PossibleNonKozNumber == 0 )
 				{
-					while(OrjPlayerValue[BestStart] == 0 || OrjPlayerValue[BestStart] > 2000)
+					while(OrjPlayerValue[BestStart] == 0 || (OrjPlayerValue[BestStart] > 2000 && NonKozNumber > 0))
 					{
 						BestStart = Random.Range(0,13);
 					}
@@ -233,9 +233,7 @@ public class BatakAIPlayers : MonoBehaviour {
 		
 		PAT.MoveTheCardMiddle(PA.MiddleCardsINDEX,EndPosition,PA.MiddleCardsVALUE,WHOAMI,true);
 		
-		// Reads the filtered pool even when the card came from the full hand, so in the fallback
-		// branch this can differ from MiddleCardsVALUE.
-		PA.ValuOfMiddleCards[WHOAMI] = PlayerValue[BestStart];
+		PA.ValuOfMiddleCards[WHOAMI] = PA.MiddleCardsVALUE[WHOAMI];
 		PA.StartOfPlayer = WHOAMI;
 
 		//transfer indis of player cards to real script
@@ -423,24 +421,27 @@ public class BatakAIPlayers : MonoBehaviour {
 		//Smallest point of possible array and also controls variable for its loop situation
 		int ExtraPlace = BigPlace - 2;
 		
-		int ExtraCase1 = 1021;
-		int ExtraCase2 = 1013;
-		int ExtraCase3 = 1012;
-		int ExtraCase4 = 1011;
+		// A trump carries 1000 more, and the top card's face index (13 faces a suit) gives the suit.
+		int KozAdd = ValueCard[BigPlace] > 2000 ? 1000 : 0;
+		int FacePlace = IndexCard[BigPlace];
+		int ExtraCase1 = 1021 + KozAdd;
+		int ExtraCase2 = 1013 + KozAdd;
+		int ExtraCase3 = 1012 + KozAdd;
+		int ExtraCase4 = 1011 + KozAdd;
 		//ExtraCase's are Special card more than bigger one
 
 		//for now which type of card will be starter for analyze
 		//just for filter types
-		if(BigPlace < 13)
+		if(FacePlace < 13)
 		{
 			ExtraCase1 = ExtraCase1 + 100;
 			ExtraCase2 = ExtraCase2 + 100;
 			ExtraCase3 = ExtraCase3 + 100;
 			ExtraCase4 = ExtraCase4 + 100;
 		}
-		else if(BigPlace < 26)
+		else if(FacePlace < 26)
 		{
-			if(BigPlace > 12)
+			if(FacePlace > 12)
 			{
 				ExtraCase1 = ExtraCase1 + 200;
 				ExtraCase2 = ExtraCase2 + 200;
@@ -448,9 +449,9 @@ public class BatakAIPlayers : MonoBehaviour {
 				ExtraCase4 = ExtraCase4 + 200;
 			}
 		}
-		else if(BigPlace < 39)
+		else if(FacePlace < 39)
 		{
-			if(BigPlace > 25)
+			if(FacePlace > 25)
 			{
 				ExtraCase1 = ExtraCase1 + 300;
 				ExtraCase2 = ExtraCase2 + 300;
@@ -458,9 +459,9 @@ public class BatakAIPlayers : MonoBehaviour {
 				ExtraCase4 = ExtraCase4 + 300;
 			}
 		}
-		else if (BigPlace < 52)
+		else if (FacePlace < 52)
 		{
-			if(BigPlace > 38)
+			if(FacePlace > 38)
 			{
 				ExtraCase1 = ExtraCase1 + 400;
 				ExtraCase2 = ExtraCase2 + 400;
@@ -527,10 +528,10 @@ public class BatakAIPlayers : MonoBehaviour {
 				
 			}//if sonu
 		}//if sonu
-		else if(BigCard < 12)
+		else if(BigCard < 12 || BigCard == 21)
 		{
-			// Lower tops give no reason to hold back, so the whole suit from the top down is
-			// offered.
+			// Lower tops, and an ace (21) on top, give no reason to hold back, so the whole suit
+			// from the top down is offered.
 			TempStart = BigPlace;
 			SendToPosibleCards(ValueCard, IndexCard, IsType, TempStart);
 		}//else if if sonu		

@@ -220,6 +220,8 @@ public class BatakAITargetScore : MonoBehaviour {
 		//ExtraCase's are Special card more than bigger one
 		
 		KozScore = 0;
+		// The trump suit itself earns no ruffing bonus in ManageTargetKoz.
+		MacaKoz = true;
 		// Trump values: all three high trumps give exactly 3 instead of 2.5; MinusKozScore counts
 		// the high trumps held.
 		ExtraCase1 = ExtraCase1 + 400;

@@ -208,14 +208,14 @@ public class BatakPlayersAttributes : MonoBehaviour {
     public void FindRestOfArray(int[] RSetPlayerXIndexCards, int[] RSetPlayerXValueofCards, int[] RSetTypeOfIndex, int[] RSetTypeOfCards) {
         if (HaveKoz == false)
         {
-            // Runs only with neither suit nor trump; a slot counts as held when both value and
-            // index are above zero.
+            // Runs only with neither suit nor trump; a slot counts as held when its value is above
+            // zero and its index is a face (0 included).
             if (HaveSameCard == false) {
                 CounterSameCards = 0;
                 while (CounterSameCards < 13) {
                     int Rest = RSetPlayerXValueofCards[CounterSameCards];
                     int RestIndex = RSetPlayerXIndexCards[CounterSameCards];
-                    if (Rest > 0 && RestIndex > 0){
+                    if (Rest > 0 && RestIndex >= 0){
                         RSetTypeOfCards[CounterTypeArray] = RSetPlayerXValueofCards[CounterSameCards]; //o kartı temp arraye atıyor
                         RSetTypeOfIndex[CounterTypeArray] = RSetPlayerXIndexCards[CounterSameCards];
                         CounterTypeArray += 1;
@@ -249,6 +249,7 @@ public class BatakPlayersAttributes : MonoBehaviour {
                 int tempci = SetTypeOfIndex[SmallCounter];
                 SetTypeOfIndex[SmallCounter] = SetTypeOfIndex[0];
                 SetTypeOfIndex[0] = tempci;
+                CheerUp = PlayerXArrayElement;
             }
             SmallCounter += 1;
         }
