@@ -12,8 +12,8 @@ public class ExitButton : MonoBehaviour {
 	
 	public void ClickedPower()
 	{
-		// Setting the time scale to 0 pauses the game while the menu is open. Only ClickedEDevam
-		// sets it back to 1, and exit leaves it at 0.
+		// Setting the time scale to 0 pauses the game while the menu is open. ClickedEDevam and
+		// ClickedExit set it back to 1.
 		Time.timeScale = 0;
 		DevamDuringGame.SetActive(true);
 		ExitDuringGame.SetActive(true);
@@ -23,6 +23,7 @@ public class ExitButton : MonoBehaviour {
 	{
 		DevamDuringGame.SetActive(false);
 		ExitDuringGame.SetActive(false);
+		Time.timeScale = 1;
 		Application.LoadLevel("Ayarlar");
 	}
 	public void ClickedEDevam()

@@ -26,6 +26,7 @@ namespace GameTests
             session.Execute("ExitButton.ClickedPower");
             session.Execute("ExitButton.ClickedExit");
             Assert.Equal("Ayarlar", session.Scene.Name);
+            Assert.Equal(1, Time.timeScale);
         }
 
         [Fact]
