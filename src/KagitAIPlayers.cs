@@ -136,11 +136,10 @@ public class KagitAIPlayers : MonoBehaviour
             {
 
                 // None of the candidates is a non-trump, so the pick is made from the whole hand
-                // instead. The hand must then hold a card at or below 2000, or the loop never
-                // ends.
+                // instead: a non-trump, or a trump when the hand holds only trumps.
                 if (PossibleNonKozNumber == 0)
                 {
-                    while (OrjPlayerValue[a] == 0 || OrjPlayerValue[a] > 2000)
+                    while (OrjPlayerValue[a] == 0 || (OrjPlayerValue[a] > 2000 && NonKozNumber > 0))
                     {
                         a = Random.Range(0, 13);
 
@@ -215,9 +214,7 @@ public class KagitAIPlayers : MonoBehaviour
         }
         PA.ArrayZeroAffect[WHOAMI] = 1;
         PAT.MoveTheCardMiddle(PA.MiddleCardsINDEX, EndPosition, PA.MiddleCardsVALUE, WHOAMI, true);
-        // This reads PlayerValue even when the card was taken from OrjPlayerValue, so it can
-        // differ from MiddleCardsVALUE.
-        PA.ValuOfMiddleCards[WHOAMI] = PlayerValue[a];
+        PA.ValuOfMiddleCards[WHOAMI] = PA.MiddleCardsVALUE[WHOAMI];
         PA.StartOfPlayer = WHOAMI;
         PA.CountsPlayersTurn++;
         PA.WhoseTurn();
@@ -372,10 +369,11 @@ public class KagitAIPlayers : MonoBehaviour
         int CheckMVle4 = 1013;
         int CheckMVle5 = 1012;
         int CheckMVle6 = 1011;
+        // The suit comes from the top card's face index (13 faces a suit); for clubs TestVle
+        // becomes 1121.
+        int FacePlace = IndexCard[BigPlace];
 
-        // BigPlace is a slot within a 13-slot suit array, so it is always below 13 and only the
-        // first branch runs. For example, TestVle becomes 1121.
-        if (BigPlace < 13)
+        if (FacePlace < 13)
         {
             TestVle = 1021 + 100;
             CheckMVle4 = 1013 + 100;
@@ -383,9 +381,9 @@ public class KagitAIPlayers : MonoBehaviour
             CheckMVle6 = 1011 + 100;
 
         }
-        else if (BigPlace < 26)
+        else if (FacePlace < 26)
         {
-            if (BigPlace > 12)
+            if (FacePlace > 12)
             {
                 TestVle = 1021 + 200;
                 CheckMVle4 = 1013 + 200;
@@ -396,9 +394,9 @@ public class KagitAIPlayers : MonoBehaviour
 
 
         }
-        else if (BigPlace < 39)
+        else if (FacePlace < 39)
         {
-            if (BigPlace > 25)
+            if (FacePlace > 25)
             {
                 TestVle = 1021 + 300;
                 CheckMVle4 = 1013 + 300;
@@ -409,9 +407,9 @@ public class KagitAIPlayers : MonoBehaviour
 
 
         }
-        else if (BigPlace < 52)
+        else if (FacePlace < 52)
         {
-            if (BigPlace > 38)
+            if (FacePlace > 38)
             {
                 TestVle = 1021 + 400;
                 CheckMVle4 = 1013 + 400;
@@ -480,8 +478,9 @@ public class KagitAIPlayers : MonoBehaviour
                 SendToPosibleCards(ValueCard, IndexCard, IsType, TempStart);
             }
         }
-        else if (TempVal < 12)
+        else if (TempVal < 12 || TempVal == 21)
         {
+            // An ace (21) on top is the highest card of its suit, so the walk starts from it too.
             TempStart = BigPlace;
             SendToPosibleCards(ValueCard, IndexCard, IsType, TempStart);
         }

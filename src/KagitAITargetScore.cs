@@ -215,6 +215,8 @@ public class KagitAITargetScore : MonoBehaviour
         int CheckMVle2 = 1013;
         int CheckMVle3 = 1012;
         KozScore = 0;
+        // The trump suit itself earns no ruffing bonus in ManageTargetKoz.
+        MacaKoz = true;
 
         CheckMVle = 1021 + 400;
         CheckMVle2 = 1013 + 400;

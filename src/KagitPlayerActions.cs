@@ -158,8 +158,8 @@ public class KagitPlayerActions : MonoBehaviour
             Debug.Log("counterx:" + counterx);
             Debug.Log("Su anda MiddleCards INDEX [" + counterx + "]->" + MiddleCardsINDEX[counterx]);
             Debug.Log("Su anda MiddleCards VALUE [" + counterx + "]->" + MiddleCardsVALUE[counterx]);
-            // Every card moves to WinnerPlaces[0], whatever winner holds.
-            SCC.Faces[MiddleCardsINDEX[counterx]].transform.DOMove(WinnerPlaces[0].position, 3.1f, false);
+            // Every card moves to the place of the trick's winner.
+            SCC.Faces[MiddleCardsINDEX[counterx]].transform.DOMove(WinnerPlaces[winner].position, 3.1f, false);
             counterx += 1;
        }
         

@@ -343,8 +343,8 @@ public class KagitPlayersAttributes : MonoBehaviour
 					int x = RSetPlayerXValueofCards[CounterSameCards];
 					int XIndex = RSetPlayerXIndexCards[CounterSameCards];
 
-					// A value or index of zero marks an empty slot and is skipped.
-					if (x > 0 && XIndex > 0)
+					// A value of zero marks an empty slot and is skipped; index 0 is a real face.
+					if (x > 0 && XIndex >= 0)
 					{
 						RSetTypeOfCards[CounterTypeArray] = RSetPlayerXValueofCards[CounterSameCards];
 						RSetTypeOfIndex[CounterTypeArray] = RSetPlayerXIndexCards[CounterSameCards];
@@ -389,6 +389,7 @@ public class KagitPlayersAttributes : MonoBehaviour
                 int SetTypeOfIndexTemp = SetTypeOfIndex[i];
                 SetTypeOfIndex[i] = SetTypeOfIndex[0];
                 SetTypeOfIndex[0] = SetTypeOfIndexTemp;
+                temp = x;
             }
         }
 
@@ -475,6 +476,7 @@ public class KagitPlayersAttributes : MonoBehaviour
                     HaveBigCard = true;
 
                     MoveTheCardMiddle(PA.MiddleCardsINDEX, EndPosition, PA.MiddleCardsVALUE, PICKWHOAMI, false);
+                    PA.ArrayZeroAffect[PICKWHOAMI] = 1;
 
 					counter = 13;
                 }

@@ -41,6 +41,17 @@ namespace GameTests
         }
 
         [Fact]
+        public void AComputerThatCannotFollowDiscardsItsLowestRankFaceZeroIncluded()
+        {
+            Session session = new Session("Kagit", 1, TextWriter.Null);
+            KagitPlayersAttributes seats = session.Scene.Get<KagitPlayersAttributes>();
+            seats.ResetAllVariables();
+            int[] picked = Play.Discards(seats.FindRestOfArray);
+            Assert.Equal(1203, picked[0]);
+            Assert.Contains(1121, picked);
+        }
+
+        [Fact]
         public void ReturnAnaMenuOpensTheMenu()
         {
             Session session = new Session("Kagit", 1, TextWriter.Null);

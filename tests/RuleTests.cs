@@ -87,11 +87,11 @@ namespace GameTests
             // A king on top is held back from a suit whose ace has gone: diamonds, and hearts as koz.
             ai.EnteredCards[13] = 1221;
             ai.EnteredCards[26] = 2321;
-            ai.FindYourStrategy(new[] { 1205, 1213, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, new[] { 17, 25, 100, 100, 100, 100, 100, 100, 100, 100, 100, 100, 100 }, 1, true);
-            ai.FindYourStrategy(new[] { 2304, 2313, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, new[] { 29, 38, 100, 100, 100, 100, 100, 100, 100, 100, 100, 100, 100 }, 1, true);
+            ai.FindYourStrategy(Play.Slots(0, 1205, 1213), Play.Slots(100, 17, 25), 1, true);
+            ai.FindYourStrategy(Play.Slots(0, 2304, 2313), Play.Slots(100, 29, 38), 1, true);
             Assert.Equal(0, ai.FlagCounter);
 
-            ai.FindYourStrategy(new[] { 1105, 1121, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, new[] { 4, 0, 100, 100, 100, 100, 100, 100, 100, 100, 100, 100, 100 }, 1, true);
+            ai.FindYourStrategy(Play.Slots(0, 1105, 1121), Play.Slots(100, 4, 0), 1, true);
             Assert.Equal(new[] { 1121, 1105, 0 }, ai.PosibleCards.Take(3));
             Assert.Equal(new[] { 0, 4 }, ai.PosibleCardsInd.Take(2));
         }
@@ -99,8 +99,7 @@ namespace GameTests
         [Fact]
         public void AComputerHoldingOnlyKozLeadsOneBeforeKozIsOpen()
         {
-            int[] hand = { 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 2105, 2107 };
-            int[] faces = { 200, 200, 200, 200, 200, 200, 200, 200, 200, 200, 200, 4, 6 };
+            int[] hand = Play.Slots(0, 2105, 2107), faces = Play.Slots(200, 4, 6);
             int[] allowed = new int[53], allowedFaces = new int[53];
             allowed[0] = 2107;
             allowedFaces[0] = 6;
@@ -108,22 +107,17 @@ namespace GameTests
             AIPlayers ai = session.Scene.Get<AIPlayers>();
             Transform place = session.Scene.Get<SingCardControler>().APlayerGamePlace;
             Assert.True(Task.Run(() => ai.ChooseFirstCard(allowed, allowedFaces, 1, place, hand, faces)).Wait(10000));
-            Assert.Contains(session.Scene.Get<PlayerActions>().MiddleCardsVALUE[1], hand.Skip(11));
+            Assert.Contains(session.Scene.Get<PlayerActions>().MiddleCardsVALUE[1], hand.Take(2));
         }
 
         [Fact]
         public void AComputerThatCannotFollowMayDiscardTheCardOfFaceZero()
         {
             PlayersAttributes seats = session.Scene.Get<PlayersAttributes>();
-            int[] hand = new int[13], faces = Enumerable.Repeat(200, 13).ToArray();
-            hand[11] = 1121;
-            faces[11] = 0;
-            hand[12] = 1405;
-            faces[12] = 42;
-            int[] pickedValues = new int[13], pickedFaces = new int[13];
             seats.ResetAllVariables();
-            seats.FindRestOfArray(faces, hand, pickedFaces, pickedValues);
-            Assert.Contains(1121, pickedValues);
+            int[] picked = Play.Discards(seats.FindRestOfArray);
+            Assert.Equal(1203, picked[0]);
+            Assert.Contains(1121, picked);
         }
 
         [Fact]
