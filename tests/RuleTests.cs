@@ -97,7 +97,7 @@ namespace GameTests
         }
 
         [Fact]
-        public void AComputerHoldingOnlyKozLeadsOneBeforeKozIsOpen()
+        public async Task AComputerHoldingOnlyKozLeadsOneBeforeKozIsOpen()
         {
             int[] hand = Play.Slots(0, 2105, 2107), faces = Play.Slots(200, 4, 6);
             int[] allowed = new int[53], allowedFaces = new int[53];
@@ -106,7 +106,8 @@ namespace GameTests
             Assert.False(session.Scene.Get<OyunTakip>().CanKoz);
             AIPlayers ai = session.Scene.Get<AIPlayers>();
             Transform place = session.Scene.Get<SingCardControler>().APlayerGamePlace;
-            Assert.True(Task.Run(() => ai.ChooseFirstCard(allowed, allowedFaces, 1, place, hand, faces)).Wait(10000));
+            Task lead = Task.Run(() => ai.ChooseFirstCard(allowed, allowedFaces, 1, place, hand, faces));
+            Assert.Same(lead, await Task.WhenAny(lead, Task.Delay(10000)));
             Assert.Contains(session.Scene.Get<PlayerActions>().MiddleCardsVALUE[1], hand.Take(2));
         }
 
