@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GameTests
 {
-    /// <summary>Job 11: pause and exit, and volume, in a game scene.</summary>
+    /// <summary>Pause and exit, and volume, in a game scene.</summary>
     public class ControlsTests
     {
         [Fact]

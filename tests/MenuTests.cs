@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GameTests
 {
-    /// <summary>Job 1: the menu scene (Ayarlar) as the start builds it.</summary>
+    /// <summary>The menu scene (Ayarlar) as the start builds it.</summary>
     public class MenuTests
     {
         [Fact]

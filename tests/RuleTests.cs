@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GameTests
 {
-    /// <summary>The rules the Ihale jobs rest on, through the components of the scene as the start builds it.</summary>
+    /// <summary>The rules the Ihale game rests on, through the components of the scene as the start builds it.</summary>
     public class RuleTests
     {
         readonly Session session = new Session("Ihale", 1, TextWriter.Null);
