@@ -54,8 +54,8 @@ public class BatakCardsAttributes : MonoBehaviour {
 
                 // Suit comes from the hundreds digit, e.g. 1102 / 100 = 11, so cards of one suit
                 // share Value / 100.
-                CardtypeOfFirstCard = (int)PA.ValueofFirstCard / 100;
-                TypeOfThisCard = (int) Value / 100;
+                CardtypeOfFirstCard = PA.ValueofFirstCard / 100;
+                TypeOfThisCard = Value / 100;
 
                 if(CardtypeOfFirstCard == TypeOfThisCard){
                     if (PAT.MainHaveBiggerCard){

@@ -42,7 +42,7 @@ public class KagitAIihale : MonoBehaviour
         I_KaroCounter = 0;
         I_KupaCounter = 0;
         I_MacaCounter = 0;
-        ScoreSinek = 0; ;
+        ScoreSinek = 0;
         ScoreKaro = 0;
         ScoreKupa = 0;
         ScoreMaca = 0;
@@ -132,7 +132,7 @@ public class KagitAIihale : MonoBehaviour
         I_KaroCounter = 0;
         I_KupaCounter = 0;
         I_MacaCounter = 0;
-        ScoreSinek = 0; ;
+        ScoreSinek = 0;
         ScoreKaro = 0;
         ScoreKupa = 0;
         ScoreMaca = 0;

@@ -532,18 +532,17 @@ public class KagitSingCardControler : MonoBehaviour
     {
         Debug.Log(" BatakSingCardContorler - SetupNewValuesAfterSelection calisiyor");
 
-        int StartOfPoint = StartPoint;
         int EndPoint = StartPoint + 13;
 
-        for (int Counter = StartOfPoint; Counter < EndPoint; Counter++)
+        for (int Counter = StartPoint; Counter < EndPoint; Counter++)
         {
             Faces[Counter].GetComponent<KagitCardsAttributes>().Value = Faces[Counter].GetComponent<KagitCardsAttributes>().Value + 1000;
         }
 
-        UpdateCardsValueofPlayers(MainPlayerValueofCards, MainPlayerIndexCards, StartOfPoint, EndPoint);
-        UpdateCardsValueofPlayers(PlayerAValueofCards, PlayerAIndexCards, StartOfPoint, EndPoint);
-        UpdateCardsValueofPlayers(PlayerBValueofCards, PlayerBIndexCards, StartOfPoint, EndPoint);
-        UpdateCardsValueofPlayers(PlayerCValueofCards, PlayerCIndexCards, StartOfPoint, EndPoint);
+        UpdateCardsValueofPlayers(MainPlayerValueofCards, MainPlayerIndexCards, StartPoint, EndPoint);
+        UpdateCardsValueofPlayers(PlayerAValueofCards, PlayerAIndexCards, StartPoint, EndPoint);
+        UpdateCardsValueofPlayers(PlayerBValueofCards, PlayerBIndexCards, StartPoint, EndPoint);
+        UpdateCardsValueofPlayers(PlayerCValueofCards, PlayerCIndexCards, StartPoint, EndPoint);
     }
 
     public void UpdateCardsValueofPlayers(int[] ChangeValues, int[] ChangeIndex, int Starter, int Finisher)

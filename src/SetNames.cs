@@ -17,10 +17,5 @@ public class SetNames : MonoBehaviour {
 		Player_1.text = PlayerPrefs.GetString("Player_1");
 		Player_2.text = PlayerPrefs.GetString("Player_2");
 		Player_3.text = PlayerPrefs.GetString("Player_3");
-		
-	// temp is read but never used, so these lines have no effect.
-	string temp = PlayerPrefs.GetString("Player_1");
-			temp = PlayerPrefs.GetString("Player_2");
-			temp = PlayerPrefs.GetString("Player_2");
 			}
 	}
