@@ -335,43 +335,43 @@ public class AIPlayers : MonoBehaviour {
         int KozAdd = ValueCard[BigPlace] > 2000 ? 1000 : 0;
         int FacePlace = IndexCard[BigPlace];
         int AceVal = 1021 + KozAdd;
-        int AceVal2 = 1013 + KozAdd;
-        int ValTemp11 = 1011 + KozAdd;
-        int QueenTemp = 1012 + KozAdd;
+        int KingVal = 1013 + KozAdd;
+        int JackVal = 1011 + KozAdd;
+        int QueenVal = 1012 + KozAdd;
 
 
         if (FacePlace < 13) {
 
             AceVal += 100;
-            AceVal2 += 100;
-            ValTemp11 += 100;
-            QueenTemp += 100;
+            KingVal += 100;
+            JackVal += 100;
+            QueenVal += 100;
 
         }
         else if (FacePlace < 26) {
             if (FacePlace > 12) {
                 AceVal += 200;
-                AceVal2 += 200;
-                ValTemp11 += 200;
-                QueenTemp += 200;
+                KingVal += 200;
+                JackVal += 200;
+                QueenVal += 200;
 
             }
         }
         else if (FacePlace < 39) {
             if (FacePlace > 25) {
                 AceVal += 300;
-                AceVal2 += 300;
-                ValTemp11 += 300;
-                QueenTemp += 300;
+                KingVal += 300;
+                JackVal += 300;
+                QueenVal += 300;
 
             }
         }
         else if (FacePlace < 52) {
             if (FacePlace > 38) {
                 AceVal += 400;
-                AceVal2 += 400;
-                ValTemp11 += 400;
-                QueenTemp += 400;
+                KingVal += 400;
+                JackVal += 400;
+                QueenVal += 400;
 
             }
         }
@@ -398,9 +398,9 @@ public class AIPlayers : MonoBehaviour {
                     Temp2Start = 0;
                 }
 
-                // If the card two slots down equals QueenTemp, the walk starts there and skips the
+                // If the card two slots down equals QueenVal, the walk starts there and skips the
                 // slot in between.
-                if (ValueCard[Temp2Start] == QueenTemp) {
+                if (ValueCard[Temp2Start] == QueenVal) {
                     TempStart = Temp2Start;
                 }
 
@@ -417,7 +417,7 @@ public class AIPlayers : MonoBehaviour {
                 {
                     foreach (int z in EnteredCards)
                     {
-                        if (z.Equals(AceVal2))
+                        if (z.Equals(KingVal))
                         {
                             IsType = false;     //--EKLEDIKLERI ARASINDA ASIL 2 TANE VARSA ICERDEN OYNAMA KRALI
                         }
@@ -432,7 +432,7 @@ public class AIPlayers : MonoBehaviour {
                     Temp2Start = 0;
                 }
 
-                if (ValueCard[Temp2Start] == ValTemp11)
+                if (ValueCard[Temp2Start] == JackVal)
                 {
                     TempStart = Temp2Start;
                 }

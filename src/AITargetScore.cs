@@ -146,33 +146,33 @@ public class AITargetScore : MonoBehaviour {
     {
 
         int AceVal = 1021;
-        int AceVal2 = 1013;
-        int QueenTemp = 1012;
+        int KingVal = 1013;
+        int QueenVal = 1012;
 
         #region FIND_EDITING
         if (TYPE == "SINEK")    //----SINEKTE SIKINTI YOK
         {
             AceVal += 100;
-            AceVal2 += 100;
-            QueenTemp += 100;
+            KingVal += 100;
+            QueenVal += 100;
         }
         else if (TYPE == "KARO")
         {
             AceVal += 200;
-            AceVal2 += 200;
-            QueenTemp += 200;
+            KingVal += 200;
+            QueenVal += 200;
         }
         else if (TYPE == "KUPA")
         {
             AceVal += 300;
-            AceVal2 += 300;
-            QueenTemp += 300;
+            KingVal += 300;
+            QueenVal += 300;
         }
         else if (TYPE == "MACA")
         {
             AceVal += 400;
-            AceVal2 += 400;
-            QueenTemp += 400;
+            KingVal += 400;
+            QueenVal += 400;
         }
         #endregion
 
@@ -181,19 +181,19 @@ public class AITargetScore : MonoBehaviour {
                 Score++;
             }
         }
-        // AceVal2 adds a trick only when the suit has at least 2 cards.
+        // KingVal adds a trick only when the suit has at least 2 cards.
         foreach (int y in ValueCard) {
-            if (y.Equals(AceVal2)) {
+            if (y.Equals(KingVal)) {
                 if (Counter>1)
                 {
                     Score++;
                 }
             }
         }
-        // A QueenTemp card adds half a trick. For example, AceVal plus QueenTemp gives 1.5.
+        // A QueenVal card adds half a trick. For example, AceVal plus QueenVal gives 1.5.
         foreach (int y in ValueCard)
         {
-            if (y.Equals(QueenTemp))
+            if (y.Equals(QueenVal))
             {
                 Score+=0.5;
             }
@@ -229,8 +229,8 @@ public class AITargetScore : MonoBehaviour {
     {
 
         int AceVal = 1021;
-        int AceVal2 = 1013;
-        int QueenTemp = 1012;
+        int KingVal = 1013;
+        int QueenVal = 1012;
         KozScore = 0;
 
         if (TYPEKoz == "SINEK")
@@ -238,8 +238,8 @@ public class AITargetScore : MonoBehaviour {
             if (SinekKoz)
             {
                 AceVal += 100;
-                AceVal2 += 100;
-                QueenTemp += 100;
+                KingVal += 100;
+                QueenVal += 100;
                 TotalKozCardNum = T_SinekCounter;
             }
         }
@@ -248,8 +248,8 @@ public class AITargetScore : MonoBehaviour {
             if (KaroKoz)
             {
                 AceVal += 200;
-                AceVal2 += 200;
-                QueenTemp += 200;
+                KingVal += 200;
+                QueenVal += 200;
                 TotalKozCardNum = T_KaroCounter;
             }
         }
@@ -258,8 +258,8 @@ public class AITargetScore : MonoBehaviour {
             if (KupaKoz)
             {
                 AceVal += 300;
-                AceVal2 += 300;
-                QueenTemp += 300;
+                KingVal += 300;
+                QueenVal += 300;
                 TotalKozCardNum = T_KupaCounter;
             }
         }
@@ -268,8 +268,8 @@ public class AITargetScore : MonoBehaviour {
             if (MacaKoz)
             {
                 AceVal += 400;
-                AceVal2 += 400;
-                QueenTemp += 400;
+                KingVal += 400;
+                QueenVal += 400;
                 TotalKozCardNum = T_MacaCounter;
             }
         }
@@ -284,14 +284,14 @@ public class AITargetScore : MonoBehaviour {
         }
         foreach (int y in KozCard)
         {
-            if (y.Equals(AceVal2)) {
+            if (y.Equals(KingVal)) {
                 KozScore++;
                 MinusKozScore++;
             }
         }
         foreach (int y in KozCard)
         {
-            if (y.Equals(QueenTemp))
+            if (y.Equals(QueenVal))
             {
                 KozScore += 0.5;
                 MinusKozScore++;

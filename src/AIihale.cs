@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Picks the koz suit for a computer player. Each suit scores 2 for AceVal, 2 for AceVal2, 1 for
-/// QueenTemp, plus 1 per card, and the best suit wins.
+/// Picks the koz suit for a computer player. Each suit scores 2 for AceVal, 2 for KingVal, 1 for
+/// QueenVal, plus 1 per card, and the best suit wins.
 /// </summary>
 public class AIihale : MonoBehaviour {
 
@@ -105,33 +105,33 @@ public class AIihale : MonoBehaviour {
     {
 
         int AceVal = 1021;
-        int AceVal2 = 1013;
-        int QueenTemp = 1012;
+        int KingVal = 1013;
+        int QueenVal = 1012;
 
         #region FIND_EDITING
         if (TYPE == "SINEK")    //----SINEKTE SIKINTI YOK
         {
             AceVal += 100;
-            AceVal2 += 100;
-            QueenTemp += 100;
+            KingVal += 100;
+            QueenVal += 100;
         }
         else if (TYPE == "KARO")
         {
             AceVal += 200;
-            AceVal2 += 200;
-            QueenTemp += 200;
+            KingVal += 200;
+            QueenVal += 200;
         }
         else if (TYPE == "KUPA")
         {
             AceVal += 300;
-            AceVal2 += 300;
-            QueenTemp += 300;
+            KingVal += 300;
+            QueenVal += 300;
         }
         else if (TYPE == "MACA")
         {
             AceVal += 400;
-            AceVal2 += 400;
-            QueenTemp += 400;
+            KingVal += 400;
+            QueenVal += 400;
         }
         #endregion
 
@@ -144,20 +144,20 @@ public class AIihale : MonoBehaviour {
         }
         foreach (int y in ValueCard)
         {
-            if (y.Equals(AceVal2))
+            if (y.Equals(KingVal))
             {
                 Score += 2;
             }
         }
         foreach (int y in ValueCard)
         {
-            if (y.Equals(QueenTemp))
+            if (y.Equals(QueenVal))
             {
                 Score +=1;
             }
         }
 
-        // Each card adds 1. For example, 5 cards including AceVal and QueenTemp score 2 + 1 + 5 =
+        // Each card adds 1. For example, 5 cards including AceVal and QueenVal score 2 + 1 + 5 =
         // 8.
         Score = Score + Counter;
 

@@ -424,49 +424,48 @@ public class BatakAIPlayers : MonoBehaviour {
 		// A trump carries 1000 more, and the top card's face index (13 faces a suit) gives the suit.
 		int KozAdd = ValueCard[BigPlace] > 2000 ? 1000 : 0;
 		int FacePlace = IndexCard[BigPlace];
-		int ExtraCase1 = 1021 + KozAdd;
-		int ExtraCase2 = 1013 + KozAdd;
-		int ExtraCase3 = 1012 + KozAdd;
-		int ExtraCase4 = 1011 + KozAdd;
-		//ExtraCase's are Special card more than bigger one
+		int AceVal = 1021 + KozAdd;
+		int KingVal = 1013 + KozAdd;
+		int QueenVal = 1012 + KozAdd;
+		int JackVal = 1011 + KozAdd;
 
 		//for now which type of card will be starter for analyze
 		//just for filter types
 		if(FacePlace < 13)
 		{
-			ExtraCase1 = ExtraCase1 + 100;
-			ExtraCase2 = ExtraCase2 + 100;
-			ExtraCase3 = ExtraCase3 + 100;
-			ExtraCase4 = ExtraCase4 + 100;
+			AceVal = AceVal + 100;
+			KingVal = KingVal + 100;
+			QueenVal = QueenVal + 100;
+			JackVal = JackVal + 100;
 		}
 		else if(FacePlace < 26)
 		{
 			if(FacePlace > 12)
 			{
-				ExtraCase1 = ExtraCase1 + 200;
-				ExtraCase2 = ExtraCase2 + 200;
-				ExtraCase3 = ExtraCase3 + 200;
-				ExtraCase4 = ExtraCase4 + 200;
+				AceVal = AceVal + 200;
+				KingVal = KingVal + 200;
+				QueenVal = QueenVal + 200;
+				JackVal = JackVal + 200;
 			}
 		}
 		else if(FacePlace < 39)
 		{
 			if(FacePlace > 25)
 			{
-				ExtraCase1 = ExtraCase1 + 300;
-				ExtraCase2 = ExtraCase2 + 300;
-				ExtraCase3 = ExtraCase3 + 300;
-				ExtraCase4 = ExtraCase4 + 300;
+				AceVal = AceVal + 300;
+				KingVal = KingVal + 300;
+				QueenVal = QueenVal + 300;
+				JackVal = JackVal + 300;
 			}
 		}
 		else if (FacePlace < 52)
 		{
 			if(FacePlace > 38)
 			{
-				ExtraCase1 = ExtraCase1 + 400;
-				ExtraCase2 = ExtraCase2 + 400;
-				ExtraCase3 = ExtraCase3 + 400;
-				ExtraCase4 = ExtraCase4 + 400;
+				AceVal = AceVal + 400;
+				KingVal = KingVal + 400;
+				QueenVal = QueenVal + 400;
+				JackVal = JackVal + 400;
 			}
 		}
 
@@ -477,7 +476,7 @@ public class BatakAIPlayers : MonoBehaviour {
 		{
 			foreach(int All1 in EnteredCards)
 			{
-				if(All1.Equals(ExtraCase1))
+				if(All1.Equals(AceVal))
 				{
 					IsType = false;
 				}
@@ -490,7 +489,7 @@ public class BatakAIPlayers : MonoBehaviour {
 				{
 					ExtraPlace = 0;
 				}
-				if(ValueCard[ExtraPlace] == ExtraCase3)
+				if(ValueCard[ExtraPlace] == QueenVal)
 				{
 					TempStart = ExtraPlace;
 				}
@@ -503,11 +502,11 @@ public class BatakAIPlayers : MonoBehaviour {
 			// Rank-12 on top is withheld only when both higher cards of the suit have been played.
 			foreach(int All2 in EnteredCards)
 			{
-				if(All2.Equals(ExtraCase1))
+				if(All2.Equals(AceVal))
 				{
 					foreach(int All22 in EnteredCards)
 					{
-						if(All22.Equals(ExtraCase2))
+						if(All22.Equals(KingVal))
 						{
 							IsType = false;
 						}
@@ -520,7 +519,7 @@ public class BatakAIPlayers : MonoBehaviour {
 				{
 					ExtraPlace = 0;
 				}
-				if(ValueCard[ExtraPlace] == ExtraCase4)
+				if(ValueCard[ExtraPlace] == JackVal)
 				{
 					TempStart = ExtraPlace;
 				}

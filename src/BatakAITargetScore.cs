@@ -140,35 +140,34 @@ public class BatakAITargetScore : MonoBehaviour {
 	//for each type check if any special card is in
 	public void FindYourTarget(int[] ValueCard, int Counter, double Score,string TYPE)
 	{
-		int ExtraCase1 = 1021;
-		int ExtraCase2 = 1013;
-		int ExtraCase3 = 1012;
-		//ExtraCase's are Special card more than bigger one
+		int AceVal = 1021;
+		int KingVal = 1013;
+		int QueenVal = 1012;
 		
 		//just for filter types
 			if(TYPE == "SINEK")
 			{
-				ExtraCase1 = ExtraCase1 + 100;
-				ExtraCase2 = ExtraCase2 + 100;
-				ExtraCase3 = ExtraCase3 + 100;
+				AceVal = AceVal + 100;
+				KingVal = KingVal + 100;
+				QueenVal = QueenVal + 100;
 			}
 			else if(TYPE == "KARO")
 			{
-				ExtraCase1 = ExtraCase1 + 200;
-				ExtraCase2 = ExtraCase2 + 200;
-				ExtraCase3 = ExtraCase3 + 200;
+				AceVal = AceVal + 200;
+				KingVal = KingVal + 200;
+				QueenVal = QueenVal + 200;
 			}
 			else if(TYPE == "KUPA"){
-			ExtraCase1 = ExtraCase1 + 300;
-			ExtraCase2 = ExtraCase2 + 300;
-			ExtraCase3 = ExtraCase3 + 300;
+			AceVal = AceVal + 300;
+			KingVal = KingVal + 300;
+			QueenVal = QueenVal + 300;
 			}
 			
 			// Score is a copy, so counts go to the fields at the end. Rank 21 counts 1, rank 13
 			// counts 1 only with a second card in the suit, rank 12 counts 0.5.
 			foreach(int All1 in ValueCard)
 			{				
-				if(All1.Equals(ExtraCase1))
+				if(All1.Equals(AceVal))
 				{
 					Score++;
 				}
@@ -176,7 +175,7 @@ public class BatakAITargetScore : MonoBehaviour {
 
 			foreach(int All1 in ValueCard)
 			{				
-				if(All1.Equals(ExtraCase2) && Counter >1)
+				if(All1.Equals(KingVal) && Counter >1)
 				{
 					Score++;
 				}
@@ -184,7 +183,7 @@ public class BatakAITargetScore : MonoBehaviour {
 
 			foreach(int All1 in ValueCard)
 			{				
-				if(All1.Equals(ExtraCase3))
+				if(All1.Equals(QueenVal))
 				{
 					Score += 0.5;
 				}
@@ -214,25 +213,24 @@ public class BatakAITargetScore : MonoBehaviour {
 	//Maca kozu oldugu icin ona ozel sayilar ayalndi
 	public void TargetOnKoz(int[] KozCard,int KozCounter, double KozScore,string TYPEKoz)
 	{
-		int ExtraCase1 = 1021;
-		int ExtraCase2 = 1013;
-		int ExtraCase3 = 1012;
-		//ExtraCase's are Special card more than bigger one
+		int AceVal = 1021;
+		int KingVal = 1013;
+		int QueenVal = 1012;
 		
 		KozScore = 0;
 		// The trump suit itself earns no ruffing bonus in ManageTargetKoz.
 		MacaKoz = true;
 		// Trump values: all three high trumps give exactly 3 instead of 2.5; MinusKozScore counts
 		// the high trumps held.
-		ExtraCase1 = ExtraCase1 + 400;
-		ExtraCase2 = ExtraCase2 + 400;
-		ExtraCase3 = ExtraCase3 + 400;
+		AceVal = AceVal + 400;
+		KingVal = KingVal + 400;
+		QueenVal = QueenVal + 400;
 
 		TotalKozCardNum = T_MacaCounter;
 
 		foreach(int All1 in KozCard)
 		{			
-			if(All1.Equals(ExtraCase1))
+			if(All1.Equals(AceVal))
 			{
 				KozScore++;
 				MinusKozScore++;
@@ -241,7 +239,7 @@ public class BatakAITargetScore : MonoBehaviour {
 		
 		foreach(int All1 in KozCard)
 		{				
-			if(All1.Equals(ExtraCase2))
+			if(All1.Equals(KingVal))
 			{
 				KozScore++;
 				MinusKozScore++;
@@ -250,7 +248,7 @@ public class BatakAITargetScore : MonoBehaviour {
 		
 		foreach(int All1 in KozCard)
 		{				
-			if(All1.Equals(ExtraCase3))
+			if(All1.Equals(QueenVal))
 			{
 				KozScore += 0.5;
 				MinusKozScore++;

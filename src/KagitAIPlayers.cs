@@ -365,30 +365,30 @@ public class KagitAIPlayers : MonoBehaviour
         TempVal = TempVal % 100;
         TempStart = BigPlace - 1;
         int Temp2Start = BigPlace - 2;
-        int TestVle = 1021;
-        int CheckMVle4 = 1013;
-        int CheckMVle5 = 1012;
-        int CheckMVle6 = 1011;
-        // The suit comes from the top card's face index (13 faces a suit); for clubs TestVle
+        int AceVal = 1021;
+        int KingVal = 1013;
+        int QueenVal = 1012;
+        int JackVal = 1011;
+        // The suit comes from the top card's face index (13 faces a suit); for clubs AceVal
         // becomes 1121.
         int FacePlace = IndexCard[BigPlace];
 
         if (FacePlace < 13)
         {
-            TestVle = 1021 + 100;
-            CheckMVle4 = 1013 + 100;
-            CheckMVle5 = 1012 + 100;
-            CheckMVle6 = 1011 + 100;
+            AceVal = 1021 + 100;
+            KingVal = 1013 + 100;
+            QueenVal = 1012 + 100;
+            JackVal = 1011 + 100;
 
         }
         else if (FacePlace < 26)
         {
             if (FacePlace > 12)
             {
-                TestVle = 1021 + 200;
-                CheckMVle4 = 1013 + 200;
-                CheckMVle5 = 1012 + 200;
-                CheckMVle6 = 1011 + 200;
+                AceVal = 1021 + 200;
+                KingVal = 1013 + 200;
+                QueenVal = 1012 + 200;
+                JackVal = 1011 + 200;
             }
 
 
@@ -398,10 +398,10 @@ public class KagitAIPlayers : MonoBehaviour
         {
             if (FacePlace > 25)
             {
-                TestVle = 1021 + 300;
-                CheckMVle4 = 1013 + 300;
-                CheckMVle5 = 1012 + 300;
-                CheckMVle6 = 1011 + 300;
+                AceVal = 1021 + 300;
+                KingVal = 1013 + 300;
+                QueenVal = 1012 + 300;
+                JackVal = 1011 + 300;
             }
 
 
@@ -411,10 +411,10 @@ public class KagitAIPlayers : MonoBehaviour
         {
             if (FacePlace > 38)
             {
-                TestVle = 1021 + 400;
-                CheckMVle4 = 1013 + 400;
-                CheckMVle5 = 1012 + 400;
-                CheckMVle6 = 1011 + 400;
+                AceVal = 1021 + 400;
+                KingVal = 1013 + 400;
+                QueenVal = 1012 + 400;
+                JackVal = 1011 + 400;
             }
 
 
@@ -425,7 +425,7 @@ public class KagitAIPlayers : MonoBehaviour
         {
             foreach (int a in EnteredCards)
             {
-                if (a.Equals(TestVle))
+                if (a.Equals(AceVal))
                 {
                     IsType = false;
                 }
@@ -439,7 +439,7 @@ public class KagitAIPlayers : MonoBehaviour
                     Temp2Start = 0;
                 }
                 // ASAGIDAKI IF KARTIN ASI MI DİYE BAKIYOR
-                if (ValueCard[Temp2Start] == CheckMVle5)
+                if (ValueCard[Temp2Start] == QueenVal)
                 {
                     TempStart = Temp2Start;
                 }
@@ -452,12 +452,12 @@ public class KagitAIPlayers : MonoBehaviour
         {
             foreach (int i in EnteredCards)
             {
-                if (i.Equals(TestVle))
+                if (i.Equals(AceVal))
                 {
 
                     foreach (int o in EnteredCards)
                     {
-                        if (o.Equals(CheckMVle4))
+                        if (o.Equals(KingVal))
                         {
                             IsType = false;
                         }
@@ -471,7 +471,7 @@ public class KagitAIPlayers : MonoBehaviour
                 {
                     Temp2Start = 0;
                 }
-                if (ValueCard[Temp2Start] == CheckMVle6)
+                if (ValueCard[Temp2Start] == JackVal)
                 {
                     TempStart = Temp2Start;
                 }

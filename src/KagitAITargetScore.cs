@@ -135,31 +135,31 @@ public class KagitAITargetScore : MonoBehaviour
         Debug.Log(" BatakAITargetScore - FindYourTarget calisiyor");
 
 
-        int CheckMVle = 1021;
-        int CheckMVle2 = 1013;
-        int CheckMVle3 = 1012;
+        int AceVal = 1021;
+        int KingVal = 1013;
+        int QueenVal = 1012;
 
         if (TYPE == "SINEK")
         {
-            CheckMVle = 1021 + 100;
-            CheckMVle2 = 1013 + 100;
-            CheckMVle3 = 1012 + 100;
+            AceVal = 1021 + 100;
+            KingVal = 1013 + 100;
+            QueenVal = 1012 + 100;
         }
         else if (TYPE == "KARO")
         {
-            CheckMVle = 1021 + 200;
-            CheckMVle2 = 1013 + 200;
-            CheckMVle3 = 1012 + 200;
+            AceVal = 1021 + 200;
+            KingVal = 1013 + 200;
+            QueenVal = 1012 + 200;
         }
         else if (TYPE == "KUPA")
         {
-            CheckMVle = 1021 + 300;
-            CheckMVle2 = 1013 + 300;
-            CheckMVle3 = 1012 + 300;
+            AceVal = 1021 + 300;
+            KingVal = 1013 + 300;
+            QueenVal = 1012 + 300;
         }
         foreach (int i in ValueCard)
         {
-            if (i.Equals(CheckMVle))
+            if (i.Equals(AceVal))
             {
 
                 Score++;
@@ -169,7 +169,7 @@ public class KagitAITargetScore : MonoBehaviour
         foreach (int t in ValueCard)
 
         {
-            if (t.Equals(CheckMVle2) && Counter > 1)
+            if (t.Equals(KingVal) && Counter > 1)
             {
                 Score++;
 
@@ -179,7 +179,7 @@ public class KagitAITargetScore : MonoBehaviour
         foreach (int l in ValueCard)
 
         {
-            if (l.Equals(CheckMVle3))
+            if (l.Equals(QueenVal))
             {
                 Score += 0.5;
 
@@ -211,20 +211,20 @@ public class KagitAITargetScore : MonoBehaviour
     public void TargetOnKoz(int[] KozCard, int KozCounter, double KozScore, string TYPEKoz)
     {
         Debug.Log(" BatakAITargetScore - TargetOnKoz calisiyor");
-        int CheckMVle = 1021;
-        int CheckMVle2 = 1013;
-        int CheckMVle3 = 1012;
+        int AceVal = 1021;
+        int KingVal = 1013;
+        int QueenVal = 1012;
         KozScore = 0;
         // The trump suit itself earns no ruffing bonus in ManageTargetKoz.
         MacaKoz = true;
 
-        CheckMVle = 1021 + 400;
-        CheckMVle2 = 1013 + 400;
-        CheckMVle3 = 1012 + 400;
+        AceVal = 1021 + 400;
+        KingVal = 1013 + 400;
+        QueenVal = 1012 + 400;
         TotalKozCardNum = T_MacaCounter;
         foreach (int j in KozCard)
         {
-            if (j.Equals(CheckMVle))
+            if (j.Equals(AceVal))
             {
 
                 KozScore++;
@@ -235,7 +235,7 @@ public class KagitAITargetScore : MonoBehaviour
         foreach (int j in KozCard)
 
         {
-            if (j.Equals(CheckMVle2))
+            if (j.Equals(KingVal))
             {
                 KozScore++;
                 MinusKozScore++;
@@ -246,7 +246,7 @@ public class KagitAITargetScore : MonoBehaviour
         foreach (int j in KozCard)
 
         {
-            if (j.Equals(CheckMVle3))
+            if (j.Equals(QueenVal))
             {
                 KozScore += 0.5;
                 MinusKozScore++;
