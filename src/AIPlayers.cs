@@ -233,15 +233,14 @@ public class AIPlayers : MonoBehaviour {
     public void SaveCards(int[] PlayerValues, int[] PlayerIndex, int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int[] SinekIn, int[] KaroIn, int[] KupaIn, int[] MacaIn, int PlayerNum) {
 
         int i = 0;
-        int TESTVARIABLE = 0;
+        int PlainValue = 0;
         for (i = 0; i < 13; i++) {
 
-            TESTVARIABLE = PlayerValues[i];
-            TESTVARIABLE = TESTVARIABLE % 1000;
+            PlainValue = PlayerValues[i] % 1000;
 
             // For example, 2_105 % 1000 gives 105, which lands in the first band. Koz and non-koz
             // cards of the same suit share one array.
-            if (TESTVARIABLE > 100 && TESTVARIABLE < 150) {
+            if (PlainValue > 100 && PlainValue < 150) {
 
                 Sinek[SinekCounter] = PlayerValues[i];
                 SinekIn[SinekCounter] = PlayerIndex[i];
@@ -249,14 +248,14 @@ public class AIPlayers : MonoBehaviour {
                 SinekCounter++;
 
             }
-            if (TESTVARIABLE > 200 && TESTVARIABLE < 250) {
+            if (PlainValue > 200 && PlainValue < 250) {
                 Karo[KaroCounter] = PlayerValues[i];
                 KaroIn[KaroCounter] = PlayerIndex[i];
                 BigKaro = KaroCounter;
                 KaroCounter++;
 
             }
-            if (TESTVARIABLE > 300 && TESTVARIABLE < 350) {
+            if (PlainValue > 300 && PlainValue < 350) {
 
                 Kupa[KupaCounter] = PlayerValues[i];
                 KupaIn[KupaCounter] = PlayerIndex[i];
@@ -264,7 +263,7 @@ public class AIPlayers : MonoBehaviour {
                 KupaCounter++;
 
             }
-            if (TESTVARIABLE > 400 && TESTVARIABLE < 450) {
+            if (PlainValue > 400 && PlainValue < 450) {
                 Maca[MacaCounter] = PlayerValues[i];
                 MacaIn[MacaCounter] = PlayerIndex[i];
                 BigMaca = MacaCounter;

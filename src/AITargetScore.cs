@@ -60,27 +60,26 @@ public class AITargetScore : MonoBehaviour {
     public void T_SaveCards(int[] PlayerValues, int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int PlayerNum) //----CARD STRATEGY
     {
         int i = 0;
-        int TESTVARIABLE = 0;
+        int PlainValue = 0;
         for (i = 0; i < 13; i++) {
-            TESTVARIABLE = PlayerValues[i];
-            TESTVARIABLE = TESTVARIABLE % 1000;
+            PlainValue = PlayerValues[i] % 1000;
 
-            if (TESTVARIABLE > 100 && TESTVARIABLE < 150)   //----SINEK KONTROL
+            if (PlainValue > 100 && PlainValue < 150)   //----SINEK KONTROL
             {
                 Sinek[T_SinekCounter] = PlayerValues[i];
                 T_SinekCounter++;
             }
-            if (TESTVARIABLE > 200 && TESTVARIABLE < 250) //----KARO KONTROL
+            if (PlainValue > 200 && PlainValue < 250) //----KARO KONTROL
             {
                 Karo[T_KaroCounter] = PlayerValues[i];
                 T_KaroCounter++;
             }
-            if (TESTVARIABLE > 300 && TESTVARIABLE < 350) //----KUPA KONTROL
+            if (PlainValue > 300 && PlainValue < 350) //----KUPA KONTROL
             {
                 Kupa[T_KupaCounter] = PlayerValues[i];
                 T_KupaCounter++;
             }
-            if (TESTVARIABLE > 400 && TESTVARIABLE < 450)  //----MACA KONTROL
+            if (PlainValue > 400 && PlainValue < 450)  //----MACA KONTROL
             {
                 Maca[T_MacaCounter] = PlayerValues[i];
                 T_MacaCounter++;

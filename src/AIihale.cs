@@ -62,28 +62,27 @@ public class AIihale : MonoBehaviour {
     public void I_SaveCards(int[] PlayerValues, int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int PlayerNum) //----CARD STRATEGY
     {
         int i = 0;
-        int TESTVARIABLE = 0;
+        int PlainValue = 0;
         for (i = 0; i < 13; i++)
         {
-            TESTVARIABLE = PlayerValues[i];
-            TESTVARIABLE = TESTVARIABLE % 1000;
+            PlainValue = PlayerValues[i] % 1000;
 
-            if (TESTVARIABLE > 100 && TESTVARIABLE < 150)   //----SINEK KONTROL
+            if (PlainValue > 100 && PlainValue < 150)   //----SINEK KONTROL
             {
                 Sinek[I_SinekCounter] = PlayerValues[i];
                 I_SinekCounter++;
             }
-            if (TESTVARIABLE > 200 && TESTVARIABLE < 250) //----KARO KONTROL
+            if (PlainValue > 200 && PlainValue < 250) //----KARO KONTROL
             {
                 Karo[I_KaroCounter] = PlayerValues[i];
                 I_KaroCounter++;
             }
-            if (TESTVARIABLE > 300 && TESTVARIABLE < 350) //----KUPA KONTROL
+            if (PlainValue > 300 && PlainValue < 350) //----KUPA KONTROL
             {
                 Kupa[I_KupaCounter] = PlayerValues[i];
                 I_KupaCounter++;
             }
-            if (TESTVARIABLE > 400 && TESTVARIABLE < 450)  //----MACA KONTROL
+            if (PlainValue > 400 && PlainValue < 450)  //----MACA KONTROL
             {
                 Maca[I_MacaCounter] = PlayerValues[i];
                 I_MacaCounter++;

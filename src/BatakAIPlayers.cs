@@ -291,16 +291,15 @@ public class BatakAIPlayers : MonoBehaviour {
 		                      int PlayerNum)
 		{
 		int a = 0;
-		int c = 0;
+		int PlainValue = 0;
 
 		for (a = 0; a < 13 ; a++)
 			{
 			//gelen kart degerlerinde olabilecek ihtimalleri temizliyoruz
-			c = PlayerValues[a];
 			// Dropping the thousands leaves suit in the hundreds and rank in the low digits, e.g.
 			// 2412 % 1000 = 412, a spade of rank 12.
-			c %= 1000;
-			if(c>100 && c < 150)
+			PlainValue = PlayerValues[a] % 1000;
+			if(PlainValue>100 && PlainValue < 150)
 			{
 				Sinek[SinekCounter] = PlayerValues[a];
 				SinekIn[SinekCounter] = PlayerIndex[a];
@@ -311,21 +310,21 @@ public class BatakAIPlayers : MonoBehaviour {
 				// hands or they keep growing and overrun the 13-slot arrays.
 				SinekCounter++;
 			}
-			if(c>200 && c < 250)
+			if(PlainValue>200 && PlainValue < 250)
 			{
 				Karo[KaroCounter] = PlayerValues[a];
 				KaroIn[KaroCounter] = PlayerIndex[a];
 				BigKaro = KaroCounter;
 				KaroCounter++;
 			}
-			if(c>300 && c < 350)
+			if(PlainValue>300 && PlainValue < 350)
 			{
 				Kupa[KupaCounter] = PlayerValues[a];
 				KupaIn[KupaCounter] = PlayerIndex[a];
 				BigKupa = KupaCounter;
 				KupaCounter++;
 			}
-			if(c>400 && c < 450)
+			if(PlainValue>400 && PlainValue < 450)
 			{
 				Maca[MacaCounter] = PlayerValues[a];
 				MacaIn[MacaCounter] = PlayerIndex[a];

@@ -93,31 +93,30 @@ public class BatakAITargetScore : MonoBehaviour {
 	{
 		int a = 0;
 		
-		int c=0;
+		int PlainValue=0;
 		
 		for (a = 0; a < 13 ; a++)
 		{
 			//gelen kart degerlerinde olabilecek ihtimalleri temizliyoruz
-			c = PlayerValues[a];
-			c %= 1000;
+			PlainValue = PlayerValues[a] % 1000;
 			// Counters are not reset here; SetVariables in BatakAIihale calls ResetAITValues
 			// first.
-			if(c>100 && c < 150)
+			if(PlainValue>100 && PlainValue < 150)
 			{
 				Sinek[T_SinekCounter] = PlayerValues[a];
 				T_SinekCounter++;
 			}
-			if(c>200 && c < 250)
+			if(PlainValue>200 && PlainValue < 250)
 			{
 				Karo[T_KaroCounter] = PlayerValues[a];
 				T_KaroCounter++;
 			}
-			if(c>300 && c < 350)
+			if(PlainValue>300 && PlainValue < 350)
 			{
 				Kupa[T_KupaCounter] = PlayerValues[a];
 				T_KupaCounter++;
 			}
-			if(c>400 && c < 450)
+			if(PlainValue>400 && PlainValue < 450)
 			{
 				Maca[T_MacaCounter] = PlayerValues[a];
 				T_MacaCounter++;

@@ -76,30 +76,29 @@ public class BatakAIihale : MonoBehaviour {
 	{
 		int a = 0;
 
-		int c=0;
+		int PlainValue=0;
 
 		
 		for (a = 0; a < 13 ; a++)
 		{
 			//gelen kart degerlerinde olabilecek ihtimalleri temizliyoruz
-			c = PlayerValues[a];
-			c %= 1000;
-			if(c>100 && c < 150)
+			PlainValue = PlayerValues[a] % 1000;
+			if(PlainValue>100 && PlainValue < 150)
 			{
 				Sinek[I_SinekCounter] = PlayerValues[a];
 				I_SinekCounter++;
 			}
-			if(c>200 && c < 250)
+			if(PlainValue>200 && PlainValue < 250)
 			{
 				Karo[I_KaroCounter] = PlayerValues[a];
 				I_KaroCounter++;
 			}
-			if(c>300 && c < 350)
+			if(PlainValue>300 && PlainValue < 350)
 			{
 				Kupa[I_KupaCounter] = PlayerValues[a];
 				I_KupaCounter++;
 			}
-			if(c>400 && c < 450)
+			if(PlainValue>400 && PlainValue < 450)
 			{
 				Maca[I_MacaCounter] = PlayerValues[a];
 				I_MacaCounter++;

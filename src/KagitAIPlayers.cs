@@ -269,15 +269,14 @@ public class KagitAIPlayers : MonoBehaviour
     {
         Debug.Log(" BatakAIPlayers - SaveCards calisiyor");
         int a = 0;
-        int TempVal2 = 0;
+        int PlainValue = 0;
 
 
         // BUNDA KARTLARI SAYAÇLARLA TYPELARINA GÖRE YERINE KOYUYOR YANİ ALT, UST 
         while (a < 13)
         {
-            TempVal2 = PlayerValues[a];
-            TempVal2 = TempVal2 % 1000;
-            if (TempVal2 > 100 && TempVal2 < 150)
+            PlainValue = PlayerValues[a] % 1000;
+            if (PlainValue > 100 && PlainValue < 150)
             {
                 Sinek[SinekCounter] = PlayerValues[a];
                 SinekIn[SinekCounter] = PlayerIndex[a];
@@ -285,7 +284,7 @@ public class KagitAIPlayers : MonoBehaviour
                 SinekCounter++;
 
             }
-            if (TempVal2 > 200 && TempVal2 < 250)
+            if (PlainValue > 200 && PlainValue < 250)
             {
                 Karo[KaroCounter] = PlayerValues[a];
                 KaroIn[KaroCounter] = PlayerIndex[a];
@@ -293,7 +292,7 @@ public class KagitAIPlayers : MonoBehaviour
                 KaroCounter++;
 
             }
-            if (TempVal2 > 300 && TempVal2 < 350)
+            if (PlainValue > 300 && PlainValue < 350)
             {
                 Kupa[KupaCounter] = PlayerValues[a];
                 KupaIn[KupaCounter] = PlayerIndex[a];
@@ -301,7 +300,7 @@ public class KagitAIPlayers : MonoBehaviour
                 KupaCounter++;
 
             }
-            if (TempVal2 > 400 && TempVal2 < 450)
+            if (PlainValue > 400 && PlainValue < 450)
             {
                 Maca[MacaCounter] = PlayerValues[a];
                 MacaIn[MacaCounter] = PlayerIndex[a];

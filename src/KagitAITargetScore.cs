@@ -87,29 +87,28 @@ public class KagitAITargetScore : MonoBehaviour
     {
         Debug.Log(" BatakAITargetScore -  T_SaveCards calisiyor");
         int a = 0;
-        int TempVal2 = 0;
+        int PlainValue = 0;
 
         while (a < 13)
         {
-            TempVal2 = PlayerValues[a];
-            TempVal2 = TempVal2 % 1000;
-            if (TempVal2 > 100 && TempVal2 < 150)
+            PlainValue = PlayerValues[a] % 1000;
+            if (PlainValue > 100 && PlainValue < 150)
             {
                 Sinek[T_SinekCounter] = PlayerValues[a];
                 T_SinekCounter++;
             }
-            if (TempVal2 > 200 && TempVal2 < 250)
+            if (PlainValue > 200 && PlainValue < 250)
             {
                 Karo[T_KaroCounter] = PlayerValues[a];
                 T_KaroCounter++;
             }
-            if (TempVal2 > 300 && TempVal2 < 350)
+            if (PlainValue > 300 && PlainValue < 350)
             {
                 Kupa[T_KupaCounter] = PlayerValues[a];
                 T_KupaCounter++;
 
             }
-            if (TempVal2 > 400 && TempVal2 < 450)
+            if (PlainValue > 400 && PlainValue < 450)
             {
                 Maca[T_MacaCounter] = PlayerValues[a];
                 T_MacaCounter++;

@@ -89,29 +89,28 @@ public class KagitAIihale : MonoBehaviour
         Debug.Log(" BatakAIihale - I_SaveCards calisiyor");
 
         int a = 0;
-        int TempVal2 = 0;
+        int PlainValue = 0;
 
         while (a < 13)
         {
-            TempVal2 = PlayerValues[a];
-            TempVal2 = TempVal2 % 1000;
-            if (TempVal2 > 100 && TempVal2 < 150)
+            PlainValue = PlayerValues[a] % 1000;
+            if (PlainValue > 100 && PlainValue < 150)
             {
                 Sinek[I_SinekCounter] = PlayerValues[a];
                 I_SinekCounter++;
             }
-            if (TempVal2 > 200 && TempVal2 < 250)
+            if (PlainValue > 200 && PlainValue < 250)
             {
                 Karo[I_KaroCounter] = PlayerValues[a];
                 I_KaroCounter++;
             }
-            if (TempVal2 > 300 && TempVal2 < 350)
+            if (PlainValue > 300 && PlainValue < 350)
             {
                 Kupa[I_KupaCounter] = PlayerValues[a];
                 I_KupaCounter++;
 
             }
-            if (TempVal2 > 400 && TempVal2 < 450)
+            if (PlainValue > 400 && PlainValue < 450)
             {
                 Maca[I_MacaCounter] = PlayerValues[a];
                 I_MacaCounter++;
