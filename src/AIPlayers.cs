@@ -324,7 +324,7 @@ public class AIPlayers : MonoBehaviour {
 
         // The last two digits of the largest card in the suit choose the branch below. For
         // example, 1113 % 100 gives 13.
-        int EndStates = ValueCard[BigPlace] % 100;
+        int BigCard = ValueCard[BigPlace] % 100;
 
         TempStart = BigPlace - 1;
         int Temp2Start = BigPlace - 2;
@@ -378,7 +378,7 @@ public class AIPlayers : MonoBehaviour {
 
 
         // Top card ending in 13: the suit is blocked if AceVal has already been played.
-        if (EndStates == 13) {   //----TYPEWISE EN BUYUK DEGERIN AS CIKMA DURUMU
+        if (BigCard == 13) {   //----TYPEWISE EN BUYUK DEGERIN AS CIKMA DURUMU
 
             foreach (int y in EnteredCards)
             {
@@ -407,7 +407,7 @@ public class AIPlayers : MonoBehaviour {
             }
 
         }
-        else if (EndStates == 12) //------EN BUYUK DEGERIN BIR ALTINDAKI ASIL MI KIRMIZI MI BELIRLEMESI KRITIK AC AC MAC BEKA
+        else if (BigCard == 12) //------EN BUYUK DEGERIN BIR ALTINDAKI ASIL MI KIRMIZI MI BELIRLEMESI KRITIK AC AC MAC BEKA
         {
 
             foreach (int y in EnteredCards)
@@ -439,7 +439,7 @@ public class AIPlayers : MonoBehaviour {
             }
 
         }
-        else if (EndStates < 12 || EndStates == 21) //-------EN BUYUK ASIL OLMAYANDA SIRA YILLIYOR.
+        else if (BigCard < 12 || BigCard == 21) //-------EN BUYUK ASIL OLMAYANDA SIRA YILLIYOR.
         {
             // An ace on top (21) is the highest card of its suit, so the walk starts from it too.
             TempStart = BigPlace;

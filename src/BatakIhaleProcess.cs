@@ -119,24 +119,24 @@ public class BatakIhaleProcess : MonoBehaviour {
 
 	/**find which player has sinek 2 card**/
 	public int  CheckWhereIsSinek2(){
-		int x = 1102;
+		int Sinek2 = 1102;
 		foreach(int i in SCC.PlayerAValueofCards){			
-			if(i.Equals(x)){
+			if(i.Equals(Sinek2)){
 				PlayTurn = 1;
 			}
 		}
 		foreach(int i in SCC.PlayerBValueofCards){
-			if(i.Equals(x)){
+			if(i.Equals(Sinek2)){
 				PlayTurn = 2;
 			}
 		}
 		foreach(int i in SCC.PlayerCValueofCards){
-			if(i.Equals(x)){
+			if(i.Equals(Sinek2)){
 				PlayTurn = 3;
 			}
 		}
 		foreach(int i in SCC.MainPlayerValueofCards){
-			if(i.Equals(x)){
+			if(i.Equals(Sinek2)){
 				PlayTurn = 0;
 			}
 		}

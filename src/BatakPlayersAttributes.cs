@@ -99,9 +99,8 @@ public class BatakPlayersAttributes : MonoBehaviour {
         // run zero times.
         while (CounterSameCards < 13)
         {
-            int a = MainPlayerValue[CounterSameCards];
-            a = a / 100;
-            if (a == cardtype)
+            int TypeOfThisCard = MainPlayerValue[CounterSameCards] / 100;
+            if (TypeOfThisCard == cardtype)
             {
                 TempSameCardsValue[CounterTypeArray] = MainPlayerValue[CounterSameCards];
                 TempaSameCardsIndex[CounterTypeArray] = MainPlayerIndex[CounterSameCards];
@@ -177,9 +176,8 @@ public class BatakPlayersAttributes : MonoBehaviour {
 
     public void FindSameTypeCards(int[] FSetPlayerXIndexCards, int[] FSetPlayerXValueofCards, int[] FSetTypeOfCards, int[] FSetTypeOfIndex){
         while (CounterSameCards < 13) {
-            int a = FSetPlayerXValueofCards[CounterSameCards];
-            a = a / 100;  //tipini buluyoruz
-            if (a == cardtype) {
+            int TypeOfThisCard = FSetPlayerXValueofCards[CounterSameCards] / 100;  //tipini buluyoruz
+            if (TypeOfThisCard == cardtype) {
                 FSetTypeOfCards[CounterTypeArray] = FSetPlayerXValueofCards[CounterSameCards]; //o kartı temp arraye atıyor
                 FSetTypeOfIndex[CounterTypeArray] = FSetPlayerXIndexCards[CounterSameCards];
                 CounterTypeArray += 1;
@@ -231,25 +229,23 @@ public class BatakPlayersAttributes : MonoBehaviour {
 
     public void FIndSmallest(int[] SetTypeOfCards,int[] SetTypeOfIndex) {
         int SmallCounter = 1;
-        int CheerUp = SetTypeOfIndex[0];
         // Index is ranked as (index + 1) % 13, so index 12 ranks 0 and index 0 ranks 1; the check
         // below also skips ranks 0 and 1.
-        CheerUp = (CheerUp + 1) % 13;
+        int min = (SetTypeOfIndex[0] + 1) % 13;
 
         while (SmallCounter < CounterSameCards) {
-            int PlayerXArrayElement = SetTypeOfIndex[SmallCounter];
-            PlayerXArrayElement = (PlayerXArrayElement + 1) % 13;
+            int rank = (SetTypeOfIndex[SmallCounter] + 1) % 13;
 
             // Only the element at position 0 is swapped, so after the pass slot 0 holds the card
             // chosen as lowest.
-            if (PlayerXArrayElement < CheerUp && PlayerXArrayElement > 1) {
+            if (rank < min && rank > 1) {
                 int tempcc = SetTypeOfCards[SmallCounter];
                 SetTypeOfCards[SmallCounter] = SetTypeOfCards[0];
                 SetTypeOfCards[0] = tempcc;
                 int tempci = SetTypeOfIndex[SmallCounter];
                 SetTypeOfIndex[SmallCounter] = SetTypeOfIndex[0];
                 SetTypeOfIndex[0] = tempci;
-                CheerUp = PlayerXArrayElement;
+                min = rank;
             }
             SmallCounter += 1;
         }

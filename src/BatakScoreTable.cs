@@ -86,13 +86,13 @@ public class BatakScoreTable : MonoBehaviour
     public void WriteScore(){
         // Hands left is taken before scoring, as a max-minus-played count; e.g. 5 max and 2 played
         // shows 3.
-        int tempForKOZ = OT.MaxNumberOfTur - OT.NumberOfTur;
+        int Devam = OT.MaxNumberOfTur - OT.NumberOfTur;
         CalculateScore();
        
         CalculateScoreTotal();
         SetSkorGame();
         SetSkorTur();
-        KalanElSayi.text = tempForKOZ.ToString();
+        KalanElSayi.text = Devam.ToString();
         SetEmptyTextArray();
         MovementsOfScoreTable();
         // Per-hand scores are reset only after they have been added to totals and shown.

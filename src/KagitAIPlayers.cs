@@ -360,8 +360,7 @@ public class KagitAIPlayers : MonoBehaviour
     public void FindYourStrategy(int[] ValueCard, int[] IndexCard, int BigPlace, bool IsType)
     {
         Debug.Log(" BatakAIPlayers - FindYourStrategy calisiyor");
-        int TempVal = ValueCard[BigPlace];
-        TempVal = TempVal % 100;
+        int BigCard = ValueCard[BigPlace] % 100;
         TempStart = BigPlace - 1;
         int Temp2Start = BigPlace - 2;
         int AceVal = 1021;
@@ -420,7 +419,7 @@ public class KagitAIPlayers : MonoBehaviour
         }
         // ASAGIDAKI IFLER BELLETMEDEN KARTI ALIYORLAR
         // BURDA KISIRLIKLARA BAKILIYOR
-        if (TempVal == 13)
+        if (BigCard == 13)
         {
             foreach (int a in EnteredCards)
             {
@@ -446,7 +445,7 @@ public class KagitAIPlayers : MonoBehaviour
                 SendToPosibleCards(ValueCard, IndexCard, IsType, TempStart);
             }
         }
-        else if (TempVal == 12)
+        else if (BigCard == 12)
 
         {
             foreach (int i in EnteredCards)
@@ -477,7 +476,7 @@ public class KagitAIPlayers : MonoBehaviour
                 SendToPosibleCards(ValueCard, IndexCard, IsType, TempStart);
             }
         }
-        else if (TempVal < 12 || TempVal == 21)
+        else if (BigCard < 12 || BigCard == 21)
         {
             // An ace (21) on top is the highest card of its suit, so the walk starts from it too.
             TempStart = BigPlace;

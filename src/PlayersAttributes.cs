@@ -73,9 +73,8 @@ public class PlayersAttributes : MonoBehaviour
         // or the loop would start part-way through the hand.
         while (CounterSameCards < 13)
         {
-            int ResultDevisionOfCards = MainPlayerValue[CounterSameCards];
-            ResultDevisionOfCards /= 100;
-            if (ResultDevisionOfCards == cardtype)
+            int TypeOfThisCard = MainPlayerValue[CounterSameCards] / 100;
+            if (TypeOfThisCard == cardtype)
             {
 
                 TempSameCardsValue[CounterTypeArray] = MainPlayerValue[CounterSameCards];
@@ -157,9 +156,8 @@ public class PlayersAttributes : MonoBehaviour
     {
         while (CounterSameCards < 13)
         {
-            int ResultDevisionOfCards = FSetPlayerXValueofCards[CounterSameCards];
-            ResultDevisionOfCards /= 100;
-            if (ResultDevisionOfCards == cardtype)
+            int TypeOfThisCard = FSetPlayerXValueofCards[CounterSameCards] / 100;
+            if (TypeOfThisCard == cardtype)
             {
                 FSetTypeOfCards[CounterTypeArray] = FSetPlayerXValueofCards[CounterSameCards];
                 FSetTypeOfIndex[CounterTypeArray] = FSetPlayerXIndexCards[CounterSameCards];
@@ -200,11 +198,11 @@ public class PlayersAttributes : MonoBehaviour
                 CounterSameCards = 0;
                 while (CounterSameCards < 13)
                 {
-                int tempa = RSetPlayerXValueofCards[CounterSameCards];
-                int tempb = RSetPlayerXIndexCards[CounterSameCards];
+                int Rest = RSetPlayerXValueofCards[CounterSameCards];
+                int RestIndex = RSetPlayerXIndexCards[CounterSameCards];
                 // Slots already played have value 0 and index 200, so the value test skips them;
                 // index 0 is a real face.
-                if (tempa > 0 && tempb >= 0)
+                if (Rest > 0 && RestIndex >= 0)
                 {
                     RSetTypeOfCards[CounterTypeArray] = RSetPlayerXValueofCards[CounterSameCards];
                     RSetTypeOfIndex[CounterTypeArray] = RSetPlayerXIndexCards[CounterSameCards];
@@ -226,15 +224,13 @@ public class PlayersAttributes : MonoBehaviour
     public void FIndSmallest(int[] SetTypeOfCards,int[] SetTypeOfIndex)
     {
         int counter = 1;
-        int min = SetTypeOfIndex[0];
-        min = (min + 1) % 13;
+        int min = (SetTypeOfIndex[0] + 1) % 13;
         // CounterSameCards is 13 after the scan, so this loop reads all 13 slots, including zeroed
         // ones.
         for(counter =1;counter<CounterSameCards;counter++)
         {
-            int tempA = SetTypeOfIndex[counter];
-            tempA = (tempA + 1) % 13;
-            if (tempA < min && tempA > 1 )
+            int rank = (SetTypeOfIndex[counter] + 1) % 13;
+            if (rank < min && rank > 1 )
             {
                 int tempB = SetTypeOfCards[counter];
                 SetTypeOfCards[counter] = SetTypeOfCards[0];
@@ -243,7 +239,7 @@ public class PlayersAttributes : MonoBehaviour
                 int tempC = SetTypeOfIndex[counter];
                 SetTypeOfIndex[counter] = SetTypeOfIndex[0];
                 SetTypeOfIndex[0] = tempC;
-                min = tempA;
+                min = rank;
             }
         }
     }

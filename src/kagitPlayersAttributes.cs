@@ -140,10 +140,9 @@ public class KagitPlayersAttributes : MonoBehaviour
 		// Assumes a 13-card hand; matching cards are packed from slot 0 of the scratch arrays.
 		while (CounterSameCards < 13)
 		{
-			int x = MainPlayerValue[CounterSameCards];
-			x = x / 100;
+			int TypeOfThisCard = MainPlayerValue[CounterSameCards] / 100;
 
-			if (x == cardtype)
+			if (TypeOfThisCard == cardtype)
 			{
 				TempSameCardsValue[CounterTypeArray] = MainPlayerValue[CounterSameCards];
 				TempaSameCardsIndex[CounterTypeArray] = MainPlayerIndex[CounterSameCards];
@@ -289,10 +288,9 @@ public class KagitPlayersAttributes : MonoBehaviour
 		while (CounterSameCards < 13)
 		{
 
-			int x = FSetPlayerXValueofCards[CounterSameCards];
-			x = x / 100;
+			int TypeOfThisCard = FSetPlayerXValueofCards[CounterSameCards] / 100;
 
-			if (x == cardtype)
+			if (TypeOfThisCard == cardtype)
 			{
 				FSetTypeOfCards[CounterTypeArray] = FSetPlayerXValueofCards[CounterSameCards];
 				FSetTypeOfIndex[CounterTypeArray] = FSetPlayerXIndexCards[CounterSameCards];
@@ -340,11 +338,11 @@ public class KagitPlayersAttributes : MonoBehaviour
 				while (CounterSameCards < 13)
 				{
 
-					int x = RSetPlayerXValueofCards[CounterSameCards];
-					int XIndex = RSetPlayerXIndexCards[CounterSameCards];
+					int Rest = RSetPlayerXValueofCards[CounterSameCards];
+					int RestIndex = RSetPlayerXIndexCards[CounterSameCards];
 
 					// A value of zero marks an empty slot and is skipped; index 0 is a real face.
-					if (x > 0 && XIndex >= 0)
+					if (Rest > 0 && RestIndex >= 0)
 					{
 						RSetTypeOfCards[CounterTypeArray] = RSetPlayerXValueofCards[CounterSameCards];
 						RSetTypeOfIndex[CounterTypeArray] = RSetPlayerXIndexCards[CounterSameCards];
@@ -372,15 +370,13 @@ public class KagitPlayersAttributes : MonoBehaviour
 		Debug.Log(" BatakPlayerAttributes - FIndSmallest calisiyor");
 
 		int i = 1;
-        int temp = SetTypeOfIndex[0];
-        temp = (temp + 1) % 13;
+        int min = (SetTypeOfIndex[0] + 1) % 13;
 
         for (; i < CounterSameCards; i++)
         {
-            int x = SetTypeOfIndex[i];
-            x = (x + 1) % 13;
+            int rank = (SetTypeOfIndex[i] + 1) % 13;
 
-            if (x < temp && x > 1)
+            if (rank < min && rank > 1)
             {
                 int ValueTemp = SetTypeOfCards[i];
                 SetTypeOfCards[i] = SetTypeOfCards[0];
@@ -389,7 +385,7 @@ public class KagitPlayersAttributes : MonoBehaviour
                 int SetTypeOfIndexTemp = SetTypeOfIndex[i];
                 SetTypeOfIndex[i] = SetTypeOfIndex[0];
                 SetTypeOfIndex[0] = SetTypeOfIndexTemp;
-                temp = x;
+                min = rank;
             }
         }
 
