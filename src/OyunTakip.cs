@@ -344,9 +344,9 @@ public class OyunTakip : MonoBehaviour
     }
 
     /// <summary>
-    /// Rounds a bid to an int. The ranges overlap, so later checks win: 7.0 matches both 6 to 8 and
-    /// 7 to 9, and the last match gives 8... for whole numbers each value falls in only one open
-    /// range, e.g. 7.0 matches only 6 to 8 and gives 7. Values outside 3 to 14 return 4.
+    /// Rounds a bid to an int. The open ranges overlap, so a later check wins: 7.5 matches both 6
+    /// to 8 and 7 to 9 and gives 8. A whole number falls in only one range, e.g. 7.0 matches only
+    /// 6 to 8 and gives 7. Values outside 3 to 14 return 4.
     /// </summary>
     public int ReturnToInt(double Num)
     {

@@ -68,8 +68,7 @@ public class ScoreTable : MonoBehaviour {
         SonElScoreTable_Main_A.text = OT.SkorOfTur[1].ToString();
         SonElScoreTable_Main_B.text = OT.SkorOfTur[2].ToString();
         SonElScoreTable_Main_C.text = OT.SkorOfTur[3].ToString();
-        // Hands left is the maximum minus the hands played; for example 10 - 3 shows 3... that is,
-        // 7.
+        // Hands left is the maximum minus the hands played; for example 10 - 3 shows 7.
         int Devam = OT.MaxNumberOfTur - OT.NumberOfTur;
         KalanElSayi.text = Devam.ToString();
         // Values are written first and OT.ResetScoreOfTur is called last, so the table shows the
