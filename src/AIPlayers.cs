@@ -207,21 +207,21 @@ public class AIPlayers : MonoBehaviour {
     /// Counts the values strictly between 1000 and 2000. A value of exactly 2000 counts as neither
     /// koz nor non-koz.
     /// </summary>
-    public int CheckNumberOfNONKoz(int[] OrginalArray, int TmpKozNumber)
+    public int CheckNumberOfNONKoz(int[] OrginalArray, int TmpNonKozNumber)
     {
 
         int i = 0;
-        TmpKozNumber = 0;
+        TmpNonKozNumber = 0;
 
         for (i = 0; i < 13; i++)
         {
             if (OrginalArray[i] > 1000 && OrginalArray[i] < 2000)
             {
-                TmpKozNumber++;
+                TmpNonKozNumber++;
             }
         }
 
-        return TmpKozNumber;
+        return TmpNonKozNumber;
     }
 
 
@@ -289,7 +289,7 @@ public class AIPlayers : MonoBehaviour {
     /// Fills from the current counter up to slot 11, with value 0 and index 100. Slot 12 is not
     /// touched, and the counters end at 12 or higher.
     /// </summary>
-    public void SetZeroRestArray(int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int[] SinekIn, int[] KaroIn, int[] KupaIn, int[] MacaIn, int PlayTest) {
+    public void SetZeroRestArray(int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int[] SinekIn, int[] KaroIn, int[] KupaIn, int[] MacaIn, int PlayerNum) {
 
         while (SinekCounter < 12) {
             Sinek[SinekCounter] = 0;
@@ -504,7 +504,7 @@ public class AIPlayers : MonoBehaviour {
     /// num is the highest index cleared, so 12 clears 13 slots (0..12). The string parameter is not
     /// used.
     /// </summary>
-    public void SetZeroAllArray(int[] ArrayReset, int num, string Test) {
+    public void SetZeroAllArray(int[] ArrayReset, int num, string ArrayName) {
         while (num >= 0) {
             ArrayReset[num] = 0;
             num--;
@@ -513,7 +513,7 @@ public class AIPlayers : MonoBehaviour {
     /// <summary>
     /// Index arrays use 100 as the empty marker instead of 0, because 0 is a valid card index.
     /// </summary>
-    public void SetZeroAllIndex(int[] ArrayReset, int num, string Test2) {
+    public void SetZeroAllIndex(int[] ArrayReset, int num, string ArrayName) {
         while (num >= 0) {
             ArrayReset[num] = 100;
             num--;

@@ -126,7 +126,7 @@ public class BatakAIPlayers : MonoBehaviour {
 	                            int[] OrjPlayerValue, int[] OrjPlayerIndex)
 	{
 		//Rastgele tıro almak icin Range anahtarı girildi, max 13 yazsakda mantıklı olanı 12 olarak atadık
-		int BestStart = Random.Range(0,13);
+		int IndexRandom = Random.Range(0,13);
 		// Counts in the full hand are kept in fields; the KozNumber argument is ignored because
 		// the callee resets it to zero.
 		KozNumber = CheckNumberOfKoz(OrjPlayerValue,KozNumber);
@@ -143,12 +143,12 @@ public class BatakAIPlayers : MonoBehaviour {
 			if(OT.CanKoz)
 			{
 				//cunku ustte tanımlı degiskenleri yukarıdaki if icinde if ile atıyoruz
-				while(PlayerValue[BestStart] == 0)
+				while(PlayerValue[IndexRandom] == 0)
 				{
-					BestStart = Random.Range(0,13);
+					IndexRandom = Random.Range(0,13);
 				}
-				PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[BestStart];
-				PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[BestStart];
+				PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[IndexRandom];
+				PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[IndexRandom];
 			}
 			else if(!OT.CanKoz)
 			{
@@ -156,23 +156,23 @@ public class BatakAIPlayers : MonoBehaviour {
 				// cards in the full hand, or to a trump when the full hand holds only trumps.
 				if(PossibleNonKozNumber == 0 )
 				{
-					while(OrjPlayerValue[BestStart] == 0 || (OrjPlayerValue[BestStart] > 2000 && NonKozNumber > 0))
+					while(OrjPlayerValue[IndexRandom] == 0 || (OrjPlayerValue[IndexRandom] > 2000 && NonKozNumber > 0))
 					{
-						BestStart = Random.Range(0,13);
+						IndexRandom = Random.Range(0,13);
 					}
-					PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[BestStart];
-					PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[BestStart];
+					PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[IndexRandom];
+					PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[IndexRandom];
 				}
 				else if (PossibleNonKozNumber > 0)
 				{
 					// Value above 2000 marks a trump, so these are rejected while trumps may not
 					// be led; the loop spins forever if every non-empty slot is a trump.
-					while(PlayerValue[BestStart] == 0 || PlayerValue[BestStart] > 2000)
+					while(PlayerValue[IndexRandom] == 0 || PlayerValue[IndexRandom] > 2000)
 					{
-						BestStart = Random.Range(0,13);
+						IndexRandom = Random.Range(0,13);
 					}
-					PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[BestStart];
-					PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[BestStart];
+					PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[IndexRandom];
+					PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[IndexRandom];
 				}
 
 			}
@@ -187,9 +187,9 @@ public class BatakAIPlayers : MonoBehaviour {
 			// above.
 			if(OT.CanKoz)
 			{
-				while(OrjPlayerValue[BestStart] == 0)
+				while(OrjPlayerValue[IndexRandom] == 0)
 				{
-					BestStart = Random.Range(0,13);
+					IndexRandom = Random.Range(0,13);
 				}
 			}
 			else if(!OT.CanKoz)
@@ -197,22 +197,22 @@ public class BatakAIPlayers : MonoBehaviour {
 				// A hand of only trumps may lead a trump even before trumps are open.
 				if(NonKozNumber == 0)
 				{
-					while(OrjPlayerValue[BestStart] == 0)
+					while(OrjPlayerValue[IndexRandom] == 0)
 					{
-						BestStart = Random.Range(0,13);
+						IndexRandom = Random.Range(0,13);
 					}
 				}
 
 				else if (NonKozNumber > 0)
 				{
-					while(OrjPlayerValue[BestStart] == 0 || OrjPlayerValue[BestStart] > 2000)
+					while(OrjPlayerValue[IndexRandom] == 0 || OrjPlayerValue[IndexRandom] > 2000)
 					{
-						BestStart = Random.Range(0,13);
+						IndexRandom = Random.Range(0,13);
 					}
 				}
 			}
-			PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[BestStart];
-			PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[BestStart];
+			PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[IndexRandom];
+			PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[IndexRandom];
 		}
 		//generals
 		PAT.BiggestCardInGame = PA.MiddleCardsVALUE[WHOAMI];
@@ -266,20 +266,20 @@ public class BatakAIPlayers : MonoBehaviour {
 		return TmpKozNumber;
 		}
 		
-		public int CheckNumberOfNONKoz(int[] OrginalArray,int TmpKozNumber)
+		public int CheckNumberOfNONKoz(int[] OrginalArray,int TmpNonKozNumber)
 		{
 			// Counts cards strictly between 1000 and 2000, non-trumps; exactly 2000 falls in
 			// neither count.
 			int a = 0;
-			TmpKozNumber = 0;
+			TmpNonKozNumber = 0;
 			for (a = 0; a < 13; a++)
 			{
 				if(OrginalArray[a] > 1000 && OrginalArray[a] < 2000)
 				{
-					TmpKozNumber++;
+					TmpNonKozNumber++;
 				}
 			}
-		return TmpKozNumber;
+		return TmpNonKozNumber;
 		}
 		/////////////////////////////////////////////////////////////
 		//// Save cards of each player with its counterses        ////
@@ -363,7 +363,7 @@ public class BatakAIPlayers : MonoBehaviour {
 	//// the last indexes to 13 /////////////////////
 	public void SetZeroRestArray(int[] Sinek,int[] Karo,int[] Kupa,int[] Maca,
 	                             int[] SinekIn,int[] KaroIn,int[] KupaIn,int[] MacaIn,
-                             	 int PlayTest)
+                             	 int PlayerNum)
 	{
 		// Slot 12 is never padded, so it keeps whatever it held before.
 		while(SinekCounter < 12)
@@ -603,7 +603,7 @@ public class BatakAIPlayers : MonoBehaviour {
 		
 	}
 	//Zero arrayinde sıfır değerleini sıfırlıyoruz
-	public void SetZeroAllArray(int[] ArrayReset, int num ,string Test)
+	public void SetZeroAllArray(int[] ArrayReset, int num ,string ArrayName)
 	{
 		// Clears slots num down to 0 inclusive, so num 12 clears 13 slots; num must be below the
 		// array length.
@@ -615,7 +615,7 @@ public class BatakAIPlayers : MonoBehaviour {
 		
 	}
 
-	public void SetZeroAllIndex(int[] ArrayReset, int num ,string Test2)
+	public void SetZeroAllIndex(int[] ArrayReset, int num ,string ArrayName)
 	{
 		while(num >= 0)
 		{

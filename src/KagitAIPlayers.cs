@@ -108,7 +108,7 @@ public class KagitAIPlayers : MonoBehaviour
         Debug.Log(" BatakAIPlayers - ChooseFirstCard calisiyor");
         // This random slot is redrawn until it lands on a usable card. If the chosen array has no
         // card that passes the test, the while loops below never end.
-        int a = Random.Range(0, 13);
+        int IndexRandom = Random.Range(0, 13);
         // BU KOZLARIN SAYISINI ORIJINAL OYUNCU ARRAYINDEN BULUYOR
         KozNumber = CheckNumberOfKoz(OrjPlayerValue, KozNumber);
         NonKozNumber = CheckNumberOfNONKoz(OrjPlayerValue, NonKozNumber);
@@ -123,12 +123,12 @@ public class KagitAIPlayers : MonoBehaviour
             if (OT.CanKoz == true)
             {
 
-                while (PlayerValue[a] == 0)
+                while (PlayerValue[IndexRandom] == 0)
                 {
-                    a = Random.Range(0, 13);
+                    IndexRandom = Random.Range(0, 13);
                 }
-                PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[a];
-                PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[a];
+                PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[IndexRandom];
+                PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[IndexRandom];
 
 
             }
@@ -139,24 +139,24 @@ public class KagitAIPlayers : MonoBehaviour
                 // instead: a non-trump, or a trump when the hand holds only trumps.
                 if (PossibleNonKozNumber == 0)
                 {
-                    while (OrjPlayerValue[a] == 0 || (OrjPlayerValue[a] > 2000 && NonKozNumber > 0))
+                    while (OrjPlayerValue[IndexRandom] == 0 || (OrjPlayerValue[IndexRandom] > 2000 && NonKozNumber > 0))
                     {
-                        a = Random.Range(0, 13);
+                        IndexRandom = Random.Range(0, 13);
 
                     }
-                    PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[a];
-                    PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[a];
+                    PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[IndexRandom];
+                    PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[IndexRandom];
 
                 }
                 else
                 {
-                    while (PlayerValue[a] == 0 || PlayerValue[a] > 2000)
+                    while (PlayerValue[IndexRandom] == 0 || PlayerValue[IndexRandom] > 2000)
                     {
-                        a = Random.Range(0, 13);
+                        IndexRandom = Random.Range(0, 13);
 
                     }
-                    PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[a];
-                    PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[a];
+                    PA.MiddleCardsVALUE[WHOAMI] = PlayerValue[IndexRandom];
+                    PA.MiddleCardsINDEX[WHOAMI] = PlayerIndex[IndexRandom];
 
                 }
 
@@ -168,9 +168,9 @@ public class KagitAIPlayers : MonoBehaviour
             if (OT.CanKoz == true)
             {
 
-                while (OrjPlayerValue[a] == 0)
+                while (OrjPlayerValue[IndexRandom] == 0)
                 {
-                    a = Random.Range(0, 13);
+                    IndexRandom = Random.Range(0, 13);
 
                 }
             }
@@ -178,25 +178,25 @@ public class KagitAIPlayers : MonoBehaviour
             {
                 if (NonKozNumber == 0)
                 {
-                    while (OrjPlayerValue[a] == 0)
+                    while (OrjPlayerValue[IndexRandom] == 0)
                     {
-                        a = Random.Range(0, 13);
+                        IndexRandom = Random.Range(0, 13);
 
                     }
                 }
                 else
                 {
-                    while (OrjPlayerValue[a] == 0 || OrjPlayerValue[a] > 2000)
+                    while (OrjPlayerValue[IndexRandom] == 0 || OrjPlayerValue[IndexRandom] > 2000)
                     {
-                        a = Random.Range(0, 13);
+                        IndexRandom = Random.Range(0, 13);
 
                     }
                 }
 
             }
 
-            PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[a];
-            PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[a];
+            PA.MiddleCardsVALUE[WHOAMI] = OrjPlayerValue[IndexRandom];
+            PA.MiddleCardsINDEX[WHOAMI] = OrjPlayerIndex[IndexRandom];
 
         }
         // BURAYA GERIYE GELEN DEGERLERE GORE KARTI AT
@@ -243,20 +243,20 @@ public class KagitAIPlayers : MonoBehaviour
     /// Counts values strictly between 1000 and 2000. Values of exactly 1000 or 2000, and empty zero
     /// slots, are left out.
     /// </summary>
-    public int CheckNumberOfNONKoz(int[] OrginalArray, int TmpKozNumber)
+    public int CheckNumberOfNONKoz(int[] OrginalArray, int TmpNonKozNumber)
     {
         Debug.Log(" BatakAIPlayers - CheckNumberOfNONKoz calisiyor");
         int a = 0;
-        TmpKozNumber = 0;
+        TmpNonKozNumber = 0;
         while (a < 13)
         {
             if (OrginalArray[a] > 1000 && OrginalArray[a] < 2000)
             {
-                TmpKozNumber++;
+                TmpNonKozNumber++;
             }
             a++;
         }
-        return TmpKozNumber;
+        return TmpNonKozNumber;
     }
 
     /// <summary>
@@ -323,7 +323,7 @@ public class KagitAIPlayers : MonoBehaviour
     /// never touched here. The counters end at 12, so they no longer hold the real card counts
     /// after this.
     /// </summary>
-    public void SetZeroRestArray(int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int[] SinekIn, int[] KaroIn, int[] KupaIn, int[] MacaIn, int PlayTest)
+    public void SetZeroRestArray(int[] Sinek, int[] Karo, int[] Kupa, int[] Maca, int[] SinekIn, int[] KaroIn, int[] KupaIn, int[] MacaIn, int PlayerNum)
     {
         Debug.Log(" BatakAIPlayers - SetZeroRestArray calisiyor");
 
@@ -551,7 +551,7 @@ public class KagitAIPlayers : MonoBehaviour
     /// <summary>
     /// Zeroes slots num down to 0, both ends included, so num must be less than the array length.
     /// </summary>
-    public void SetZeroAllArray(int[] ArrayReset, int num, string Test)
+    public void SetZeroAllArray(int[] ArrayReset, int num, string ArrayName)
     {
         Debug.Log(" BatakAIPlayers - SetZeroAllArray calisiyor");
         while (num >= 0)
@@ -561,7 +561,7 @@ public class KagitAIPlayers : MonoBehaviour
             num--;
         }
     }
-    public void SetZeroAllIndex(int[] ArrayReset, int num, string Test2)
+    public void SetZeroAllIndex(int[] ArrayReset, int num, string ArrayName)
     {
         Debug.Log(" BatakAIPlayers -  SetZeroAllIndex calisiyor");
         while (num >= 0)
