@@ -452,16 +452,16 @@ public class AIPlayers : MonoBehaviour {
     /// Copies the cards above 100 (skipping padding) into PosibleCards, walking downward.
     /// FlagCounter is shared by all four suits, so their cards pile up one after another.
     /// </summary>
-    public void SendToPosibleCards(int[] TypeValues, int[] TypeIndex, bool IsOk, int Temp2Start) {
+    public void SendToPosibleCards(int[] TypeValues, int[] TypeIndex, bool IsOk, int Place) {
 
         if (IsOk) {
-            while (Temp2Start >= 0) {
-                if (TypeValues[Temp2Start] > 100) {
-                    PosibleCards[FlagCounter] = TypeValues[Temp2Start];
-                    PosibleCardsInd[FlagCounter] = TypeIndex[Temp2Start];
+            while (Place >= 0) {
+                if (TypeValues[Place] > 100) {
+                    PosibleCards[FlagCounter] = TypeValues[Place];
+                    PosibleCardsInd[FlagCounter] = TypeIndex[Place];
                     FlagCounter++;
                 }
-                Temp2Start--;
+                Place--;
                 // Caps the write position at 12 so PosibleCards is never written past slot 12.
                 // Further cards then overwrite slot 12.
                 if (FlagCounter>12)

@@ -542,22 +542,22 @@ public class BatakAIPlayers : MonoBehaviour {
 	////// cards in each type is sent to array if//////
 	////////decision is ok //////////////////////////////
 	///////////////////////////////////////////////////
-	public void SendToPosibleCards(int[] TypeValues,int[] TypeIndex, bool IsOk,int Temp2Start)
+	public void SendToPosibleCards(int[] TypeValues,int[] TypeIndex, bool IsOk,int Place)
 	{
 		//just send all cards sequently
 		if(IsOk)
 		{
-			while(Temp2Start >= 0)
+			while(Place >= 0)
 			{
 				// Values of 100 or less are padding and are skipped.
-				if (TypeValues[Temp2Start] > 100)
+				if (TypeValues[Place] > 100)
 				{
-					PosibleCards[FlagCounter] = TypeValues[Temp2Start];
-					PosibleCardsInd[FlagCounter] = TypeIndex[Temp2Start];
+					PosibleCards[FlagCounter] = TypeValues[Place];
+					PosibleCardsInd[FlagCounter] = TypeIndex[Place];
 					
 					FlagCounter++;
 				}//if sonu
-				Temp2Start--;
+				Place--;
 
 				//player play cards out of 13 this may occur
 				if(FlagCounter > 12)

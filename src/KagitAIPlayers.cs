@@ -484,33 +484,33 @@ public class KagitAIPlayers : MonoBehaviour
         }
     }
     /// <summary>
-    /// Copies cards from Temp2Start down to 0 into PosibleCards. Only values above 100 are taken,
+    /// Copies cards from Place down to 0 into PosibleCards. Only values above 100 are taken,
     /// and pad zeros are skipped. FlagCounter is held at 12, so later candidates overwrite the last
     /// slot.
     /// </summary>
-    public void SendToPosibleCards(int[] TypeValues, int[] TypeIndex, bool IsOk, int Temp2Start)
+    public void SendToPosibleCards(int[] TypeValues, int[] TypeIndex, bool IsOk, int Place)
     {
         Debug.Log(" BatakAIPlayers - SendToPosibleCards calisiyor");
         if (IsOk == true)
         {
-            while (Temp2Start >= 0)
+            while (Place >= 0)
             {
-                if (TypeValues[Temp2Start] > 100)
+                if (TypeValues[Place] > 100)
                 {
-                    PosibleCards[FlagCounter] = TypeValues[Temp2Start];
-                    PosibleCardsInd[FlagCounter] = TypeIndex[Temp2Start];
+                    PosibleCards[FlagCounter] = TypeValues[Place];
+                    PosibleCardsInd[FlagCounter] = TypeIndex[Place];
                     FlagCounter++;
-                    Temp2Start--;
+                    Place--;
                 }
-                else if (TypeValues[Temp2Start] == 0)
+                else if (TypeValues[Place] == 0)
                 {
 
-                    Temp2Start--;
+                    Place--;
                 }
                 else
                 {
 
-                    Temp2Start--;
+                    Place--;
                 }
                 if (FlagCounter > 12)
                 {
